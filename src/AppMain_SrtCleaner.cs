@@ -1345,6 +1345,29 @@ namespace LimpiaTranscript
             AuxLin.Tfin = Linea.Tfin;
             return AuxLin;
         }
+        //--------------------
+        public LinSRT EliminaRenglonesNoValidos(LinSRT Linea)
+        { //Quita los renglones que solo tienen blancos, etiquetas o guiones de dialogo (lo que queda al borrar anotaciones, nombres o canciones)
+            LinSRT AuxLin = new LinSRT(Linea.Texto.Length);
+            AuxLin.Tini = Linea.Tini;
+            AuxLin.Tfin = Linea.Tfin;
+            for (int i = 0; i < Linea.Texto.Length; i++)
+            {
+                if (Linea.Texto[i] != null && EliminaEtiquetasSRT_Cadena(Linea.Texto[i], true, true, true).Trim(' ', '\t', '-') != string.Empty)
+                {
+                    AuxLin.Texto[i] = Linea.Texto[i];
+                }
+            }
+            AuxLin = Elimina_Renglones_null_o_vacios_intermedios(AuxLin);
+            int Pos2Guion;
+            if (global::LimpiaTranscript.Properties.Settings.Default.Eliminar_guion_1linea && LongText(AuxLin) == 1
+                && EliminaEtiquetasSRT_Cadena(AuxLin.Texto[0], true, true, true).TrimStart().StartsWith("-") && !Lin_Es_Dialogo(AuxLin, out Pos2Guion))
+            { //Un solo renglon que empieza por '- ': ya no es dialogo, se quita el guion
+                int PosGuion = AuxLin.Texto[0].IndexOf('-');
+                AuxLin.Texto[0] = AuxLin.Texto[0].Remove(PosGuion, 1 + NumEspaciosContiguos(AuxLin.Texto[0], PosGuion + 1));
+            }
+            return AuxLin;
+        }
         //###################
         public LinSRT ArreglaEtiquetasJuntas(LinSRT Linea)
         {

@@ -70,17 +70,17 @@ namespace LimpiaTranscript
             NUM_Coeff_Vent.Value = Convert.ToDecimal(GP.Coeff_Ajuste_Ventana);
             Set_Encoding();
             Set_Output_FileName_Extension();
-            checkBox_is_Active_List_Exceptions.Checked = LimpiaTranscript.Properties.Settings.Default.Is_Activated_Exception_List;
-            checkBox_is_Active_List_Abreviations.Checked = LimpiaTranscript.Properties.Settings.Default.Is_Activated_Lista_Abreviaciones;
+            checkBox_is_Active_List_Exceptions.Checked = Properties.Settings.Default.Is_Activated_Exception_List;
+            checkBox_is_Active_List_Abreviations.Checked = Properties.Settings.Default.Is_Activated_Lista_Abreviaciones;
 
-            if (LimpiaTranscript.Properties.Settings.Default.Exception_List != null)
+            if (Properties.Settings.Default.Exception_List != null)
             {
-                textBox_List_of_Exceptions.Text = ConvierteColeccion_ListaExcepciones_a_String(LimpiaTranscript.Properties.Settings.Default.Exception_List);
+                textBox_List_of_Exceptions.Text = ConvierteColeccion_ListaExcepciones_a_String(Properties.Settings.Default.Exception_List);
             }
 
-            if (LimpiaTranscript.Properties.Settings.Default.Lista_Abreviaciones != null)
+            if (Properties.Settings.Default.Lista_Abreviaciones != null)
             {
-                textBox_List_of_Abbreviations.Text = ConvierteColeccion_ListaAbreviaturas_a_String(LimpiaTranscript.Properties.Settings.Default.Lista_Abreviaciones);
+                textBox_List_of_Abbreviations.Text = ConvierteColeccion_ListaAbreviaturas_a_String(Properties.Settings.Default.Lista_Abreviaciones);
             }
         }
 
@@ -232,8 +232,8 @@ namespace LimpiaTranscript
 
         private void Set_Output_FileName_Extension()
         {
-            this.textBox_Extension_Salida.Text = LimpiaTranscript.Properties.Settings.Default.Output_FileName_Extension_TAC;
-            if (LimpiaTranscript.Properties.Settings.Default.Sobreescribir_Entrada == true)
+            this.textBox_Extension_Salida.Text = Properties.Settings.Default.Output_FileName_Extension_TAC;
+            if (Properties.Settings.Default.Sobreescribir_Entrada == true)
             {
                 this.radioButton_set_Extension.Checked = false;
                 this.radioButton_set_overwriteFileName.Checked = true;
@@ -247,13 +247,13 @@ namespace LimpiaTranscript
 
         private void checkBox_is_Active_List_Exceptions_CheckedChanged(object sender, EventArgs e)
         {
-            LimpiaTranscript.Properties.Settings.Default.Is_Activated_Exception_List = checkBox_is_Active_List_Exceptions.Checked;
+            Properties.Settings.Default.Is_Activated_Exception_List = checkBox_is_Active_List_Exceptions.Checked;
         }
 
         private void button_Exceptions_Clear_Click(object sender, EventArgs e)
         {
             textBox_List_of_Exceptions.Text = string.Empty;
-            LimpiaTranscript.Properties.Settings.Default.Exception_List = new StringCollection();
+            Properties.Settings.Default.Exception_List = new StringCollection();
         }
         
         private void button_Exceptions_Apply_Click(object sender, EventArgs e)
@@ -261,7 +261,7 @@ namespace LimpiaTranscript
             StringCollection Nombres_Formateados = new StringCollection();
             if (Import_from_textbox_Exceptions(this.textBox_List_of_Exceptions.Text, out Nombres_Formateados))
             {
-                LimpiaTranscript.Properties.Settings.Default.Exception_List = Nombres_Formateados;
+                Properties.Settings.Default.Exception_List = Nombres_Formateados;
             }
         }
         
@@ -359,13 +359,13 @@ namespace LimpiaTranscript
 
         private void checkBox_is_Active_List_Abreviations_CheckedChanged(object sender, EventArgs e)
         {
-            LimpiaTranscript.Properties.Settings.Default.Is_Activated_Lista_Abreviaciones = checkBox_is_Active_List_Abreviations.Checked;
+            Properties.Settings.Default.Is_Activated_Lista_Abreviaciones = checkBox_is_Active_List_Abreviations.Checked;
         }
 
         private void button_Abbreviations_Clear_Click(object sender, EventArgs e)
         {
             textBox_List_of_Abbreviations.Text = string.Empty;
-            LimpiaTranscript.Properties.Settings.Default.Lista_Abreviaciones = new StringCollection();
+            Properties.Settings.Default.Lista_Abreviaciones = new StringCollection();
         }
         
         private void button_Abbreviations_Apply_Click(object sender, EventArgs e)
@@ -373,7 +373,7 @@ namespace LimpiaTranscript
             StringCollection Nombres_Formateados = new StringCollection();
             if (Import_from_textbox_Abreviaciones(this.textBox_List_of_Abbreviations.Text, out Nombres_Formateados))
             {
-                LimpiaTranscript.Properties.Settings.Default.Lista_Abreviaciones = Nombres_Formateados;
+                Properties.Settings.Default.Lista_Abreviaciones = Nombres_Formateados;
             }
         }
         
@@ -443,18 +443,18 @@ namespace LimpiaTranscript
         private void radioButton_set_Extension_CheckedChanged(object sender, EventArgs e)
         {
             Enable_or_not_TextBox_Extension_Saida();
-            LimpiaTranscript.Properties.Settings.Default.Sobreescribir_Entrada = false;
+            Properties.Settings.Default.Sobreescribir_Entrada = false;
         }
 
         private void radioButton_set_overwriteFileName_CheckedChanged(object sender, EventArgs e)
         {
             Enable_or_not_TextBox_Extension_Saida();
-            LimpiaTranscript.Properties.Settings.Default.Sobreescribir_Entrada = true;
+            Properties.Settings.Default.Sobreescribir_Entrada = true;
         }
 
         private void textBox_Extension_Salida_TextChanged(object sender, EventArgs e)
         {
-            LimpiaTranscript.Properties.Settings.Default.Output_FileName_Extension_TAC = this.textBox_Extension_Salida.Text;
+            Properties.Settings.Default.Output_FileName_Extension_TAC = this.textBox_Extension_Salida.Text;
         }
         
         private void Enable_or_not_TextBox_Extension_Saida()

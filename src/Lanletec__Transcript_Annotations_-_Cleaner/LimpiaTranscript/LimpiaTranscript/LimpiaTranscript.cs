@@ -1320,6 +1320,11 @@ namespace LimpiaTranscript
             }
 
             InitializeComponent();
+
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                Cambios_para_MONO();
+            }
         }
 
 
