@@ -18,10 +18,7 @@ namespace LimpiaTranscript
             var settings = Properties.Settings.Default;
             try
             {
-                var cfg = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
-
                 //We extract the name of the primary <setting name="" /> element
-                // We use the groupName in the method SetSectionXml
                 string groupName = Properties.Settings.Default.Context["GroupName"].ToString();
 
                 XDocument xDoc = XDocument.Load(settingsFilePath);
@@ -32,15 +29,21 @@ namespace LimpiaTranscript
 
                 System.Collections.Generic.IEnumerable<XElement> elems = xDoc.XPathSelectElements("//" + groupName);
 
-                cfg.GetSectionGroup("userSettings")
-                    .Sections[groupName]
-                    .SectionInformation.SetRawXml(elems.Single().ToString());
+                // Each <setting name="" serializeAs=""><value /></setting> goes through the settings' own serializer,
+                // so the values reach the settings provider as they are (Mono keeps them apart from OpenExeConfiguration's file).
+                foreach (XElement setting in elems.Single().Elements("setting"))
+                {
+                    SettingsProperty property = settings.Properties[setting.Attribute("name").Value];
+                    XElement value = setting.Element("value");
+                    if (property != null && value != null && (value.HasElements || value.Value.Trim() != string.Empty))
+                    {
+                        SettingsPropertyValue imported = new SettingsPropertyValue(property);
+                        imported.SerializedValue = value.HasElements ? value.Elements().First().ToString() : value.Value;
+                        settings[property.Name] = imported.PropertyValue;
+                    }
+                }
 
-                cfg.Save(ConfigurationSaveMode.Modified);
-
-                // Force a reload of the changed section.
-                ConfigurationManager.RefreshSection("userSettings");
-                settings.Reload();
+                settings.Save();
             }
             catch (Exception)
             {
@@ -53,8 +56,16 @@ namespace LimpiaTranscript
         {
             Properties.Settings.Default.Save();
 
-            var config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
-            config.SaveAs(settingsFilePath);
+            // The same layout as the user.config of the settings: <configuration><userSettings><groupName><setting ...>
+            var settings = Properties.Settings.Default;
+            XElement group = new XElement(settings.Context["GroupName"].ToString());
+            foreach (SettingsProperty property in settings.Properties)
+            {
+                SettingsPropertyValue exported = new SettingsPropertyValue(property);
+                exported.PropertyValue = settings[property.Name];
+                group.Add(new XElement("setting", new XAttribute("name", property.Name), new XAttribute("serializeAs", property.SerializeAs), new XElement("value", exported.SerializedValue)));
+            }
+            new XDocument(new XElement("configuration", new XElement("userSettings", group))).Save(settingsFilePath);
         }
     }
 }
