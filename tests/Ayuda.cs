@@ -22,6 +22,7 @@ namespace LimpiaTranscript.Tests
         {
             Directory.CreateDirectory(Carpeta);
             Properties.Settings.Default.Reset();
+            Properties.Settings.Default.App_First_Run = false;
             Properties.Settings.Default.Path_Entrada_Arrastrando = string.Empty;
         }
 

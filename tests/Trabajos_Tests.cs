@@ -1,4 +1,5 @@
 using System.Collections.Specialized;
+using System.Linq;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -70,5 +71,247 @@ namespace LimpiaTranscript.Tests
             Assert.Equal(new[] { "Done! The file has been cleaned.\n" }, Vistos);
             Assert.Equal(SRT_Limpio, Renglones(Path.Combine(Carpeta, "in.TAC.srt")));
         }
+        [Fact]
+        public void Procesar_con_delimitadores_de_anotaciones_erroneos_muestra_su_error()
+        {
+            string Entrada = Fichero("in.srt", SRT_Ejemplo);
+            LimpiaTranscript Ventana = Ventana_Principal();
+            Campo<TextBox>(Ventana, "Delimitadores_Anotaciones").Text = "(,);[";
+            Pulsa(Ventana, "Idioma_SP_Click");
+
+            var Vistos = Procesa(Ventana, Entrada, "in.TAC.srt");
+
+            Assert.StartsWith("Los delimitadores de anotaciones \"(,);[\" no son válidos", Vistos[0]);
+            Assert.Contains("[laughs]", File.ReadAllText(Path.Combine(Carpeta, "in.TAC.srt"), Encoding.GetEncoding(28591)));
+        }
+
+        [Fact]
+        public void Elegir_la_entrada_calcula_la_salida_y_la_guarda_en_recientes()
+        {
+            string Entrada = Fichero("in.srt", SRT_Ejemplo);
+            LimpiaTranscript Ventana = Ventana_Principal();
+            TextBox RutaOrigen = Campo<TextBox>(Ventana, "RutaOrigen");
+            TextBox RutaDestino = Campo<TextBox>(Ventana, "RutaDestino");
+
+            RutaOrigen.Text = Entrada;
+            Llama(Ventana, "Actualiza_Textbox_Destino", Entrada);
+            Assert.Equal("in.TAC.srt", RutaDestino.Text);
+
+            Campo<ToolStripMenuItem>(Ventana, "Context_Main_Overwrite_Input").Checked = true;
+            Llama(Ventana, "Actualiza_Textbox_Destino", Entrada);
+            Assert.Equal("in.srt", RutaDestino.Text);
+
+            Llama(Ventana, "Add_Archivos_Recientes", Entrada);
+            ToolStripMenuItem Reciente = (ToolStripMenuItem)Campo<ToolStripMenuItem>(Ventana, "recientesToolStripMenuItem").DropDownItems[0];
+            RutaOrigen.Text = string.Empty;
+            Reciente.PerformClick();
+            Assert.Equal(Entrada, RutaOrigen.Text);
+        }
+
+        [Fact]
+        public void Elegir_la_carpeta_de_salida_la_pone_delante_del_nombre()
+        {
+            string Entrada = Fichero("in.srt", SRT_Ejemplo);
+            string Otra = Directory.CreateDirectory(Path.Combine(Carpeta, "out")).FullName;
+            LimpiaTranscript Ventana = Ventana_Principal();
+            Campo<TextBox>(Ventana, "RutaOrigen").Text = Entrada;
+            Campo<FolderBrowserDialog>(Ventana, "folderBrowserDialog1").SelectedPath = Otra;
+
+            Llama(Ventana, "Actualiza_Textbox_Destino", Entrada);
+
+            Assert.Equal(Path.Combine(Otra, "in.TAC.srt"), Campo<TextBox>(Ventana, "RutaDestino").Text);
+        }
+
+        [Fact]
+        public void Procesar_por_lotes_limpia_cada_fichero_y_resume()
+        {
+            string Uno = Fichero("uno.srt", SRT_Ejemplo);
+            string Dos = Fichero("dos.srt", SRT_Ejemplo);
+            LimpiaTranscript Ventana = Ventana_Principal();
+            Ventana.Archivos_Entada_BATCH.AddRange(new[] { Uno, Dos });
+            Ventana.Archivos_Salida_BATCH.AddRange(new[] { "uno.TAC.srt", "dos.TAC.srt" });
+
+            var Vistos = Procesa(Ventana, string.Empty, string.Empty);
+
+            Assert.Equal(SRT_Limpio, Renglones(Path.Combine(Carpeta, "uno.TAC.srt")));
+            Assert.Equal(SRT_Limpio, Renglones(Path.Combine(Carpeta, "dos.TAC.srt")));
+            Assert.StartsWith("\n1\nuno.srt\nDone!", Vistos[0]);
+            Assert.Contains("\n2\ndos.srt\n", Vistos[0]);
+        }
+
+        [Fact]
+        public void Restaurar_valores_devuelve_delimitadores_caracteres_y_vacia_la_entrada()
+        {
+            LimpiaTranscript Ventana = Ventana_Principal();
+            Campo<NumericUpDown>(Ventana, "MaxChars_per_line").Value = 30;
+            Campo<TextBox>(Ventana, "Delimitadores_Anotaciones").Text = "<,>";
+            Campo<TextBox>(Ventana, "Delimitadores_Canciones").Text = "#";
+            Ventana.Archivos_Entada_BATCH.Add("x.srt");
+
+            Pulsa(Ventana, "Restore_Defaults_Click");
+
+            Assert.Equal(44, Properties.Settings.Default.Chars_per_Line);
+            Assert.Equal("(,);[,];{,}", Properties.Settings.Default.Delim_Anotaciones);
+            Assert.Equal("¶ *", Properties.Settings.Default.Delim_Canciones);
+            Assert.Empty(Ventana.Archivos_Entada_BATCH);
+            Assert.Equal("Drag here a *.srt / *.ass file or Browse", Campo<TextBox>(Ventana, "RutaOrigen").Text);
+        }
+
+        [Fact]
+        public void Cambiar_de_idioma_rotula_de_nuevo_la_ventana()
+        {
+            LimpiaTranscript Ventana = Ventana_Principal();
+
+            Pulsa(Ventana, "Idioma_SP_Click");
+            Assert.Equal("Archivo", Campo<ToolStripDropDownButton>(Ventana, "Menu_Archivo").Text);
+            Assert.Equal("Sin fichero de entrada", Ventana.Estado_Progreso.Text);
+            Assert.Equal("es", Properties.Settings.Default.Idioma_actual);
+
+            Pulsa(Ventana, "Idioma_EN_Click");
+            Assert.Equal("File", Campo<ToolStripDropDownButton>(Ventana, "Menu_Archivo").Text);
+            Assert.Equal("Clean it!", Campo<Button>(Ventana, "Procesado").Text);
+        }
+
+        [Fact]
+        public void Un_idioma_guardado_como_SRT_y_editado_se_carga_y_sigue_al_arrancar()
+        {
+            string Ruta = Path.Combine(Carpeta, "TAC_en.srt");
+            Assert.True(new Localization().GuardarIdioma_en_SRT("en", Ruta));
+            File.WriteAllText(Ruta, File.ReadAllText(Ruta, Encoding.UTF8).Replace("Clean it!", "Scrub it!"), Encoding.UTF8);
+
+            StringCollection Almacen;
+            Assert.True(new Idioma_Custom().CargarIdioma_desde_SRT(Ruta, Encoding.UTF8, out Almacen));
+            Properties.Settings.Default.Idioma_Custom_Almacen = Almacen;
+            Properties.Settings.Default.Idioma_actual = "Custom";
+
+            LimpiaTranscript Ventana = Ventana_Principal();
+
+            Assert.Equal("Scrub it!", Campo<Button>(Ventana, "Procesado").Text);
+            Assert.Equal("File", Campo<ToolStripDropDownButton>(Ventana, "Menu_Archivo").Text);
+            Assert.True(Campo<ToolStripMenuItem>(Ventana, "idiomaDesconocidoToolStripMenuItem").Checked);
+        }
+
+        [Fact]
+        public void El_informe_de_estado_escribe_las_opciones_junto_a_la_entrada()
+        {
+            string Entrada = Fichero("in.srt", SRT_Ejemplo);
+            LimpiaTranscript Ventana = Ventana_Principal();
+            Campo<TextBox>(Ventana, "RutaOrigen").Text = Entrada;
+            Llama(Ventana, "Actualiza_Textbox_Destino", Entrada);
+
+            Pulsa(Ventana, "generarInformeDeEstadoDebugToolStripMenuItem_Click");
+
+            string Informe = File.ReadAllText(Path.Combine(Carpeta, "Status_Report_NO_ERROR.txt"), Encoding.GetEncoding(28591));
+            Assert.Contains("Erase_Annotations.Check:\tTrue", Informe);
+            Assert.Contains("Delim_Anotaciones:\t(,);[,];{,};", Informe);
+            Assert.EndsWith("Status report asked for by the user.", Informe);
+        }
+
+        [Fact]
+        public void Opciones_avanzadas_aceptar_las_guarda_y_por_defecto_las_restaura()
+        {
+            GlobalParamTAC PG = Parametros();
+            Advanced_Options Ventana = new Advanced_Options(PG);
+            Ventana.Show();
+            Campo<NumericUpDown>(Ventana, "NumeroDivLin").Value = 3;
+            Campo<RadioButton>(Ventana, "ExtenderLong_Forzar_Checkbox").Checked = true;
+            Campo<ComboBox>(Ventana, "Selected_Encoding_OUTPUT").Text = "UTF-8";
+            Campo<TextBox>(Ventana, "textBox_List_of_Exceptions").Text = "music; applause";
+            Pulsa(Ventana, "button_Exceptions_Apply_Click");
+
+            Pulsa(Ventana, "Aceptar_Click");
+
+            Assert.Equal(3, PG.NumMaxLinTexto_perSub);
+            Assert.Equal("Forzar", PG.Modo_Extension_Long);
+            Assert.Equal("UTF-8", PG.Charset_OUTPUT);
+            Assert.Equal(new[] { "music", "applause" }, Properties.Settings.Default.Exception_List.Cast<string>());
+
+            Ventana = new Advanced_Options(PG);
+            Ventana.Show();
+            Pulsa(Ventana, "Default_Settings_Click");
+            Assert.Equal(2, Campo<NumericUpDown>(Ventana, "NumeroDivLin").Value);
+            Assert.Equal("ANSI", Campo<ComboBox>(Ventana, "Selected_Encoding_OUTPUT").Text);
+            Assert.Equal(new[] { "beep", "bleep" }, Properties.Settings.Default.Exception_List.Cast<string>());
+        }
+
+        [Fact]
+        public void Reemplazar_capitaliza_los_nombres_escritos_y_reemplaza_al_procesar()
+        {
+            GlobalParamTAC PG = Parametros();
+            Replace_Form Ventana = new Replace_Form(PG, 2);
+            Ventana.Show();
+            Campo<TextBox>(Ventana, "Capitalizar_Textbox").Text = "john, MARY";
+            Pulsa(Ventana, "Add_Nombres_Textbox1_Click");
+            Campo<CheckBox>(Ventana, "check_Capitalizacion").Checked = true;
+            Campo<TextBox>(Ventana, "Replace_S_Origen").Text = "colour";
+            Campo<TextBox>(Ventana, "Replace_S_Destino").Text = "color";
+            Pulsa(Ventana, "Aceptar_Click");
+
+            Assert.Equal(new[] { "John", "Mary" }, PG.Nombres_Almacenados.Cast<string>());
+            SRT Sub = new SRT(1);
+            Sub = Sub.InsertaLin_al_Final(Sub, new LinSRT("john said colour to mary and johnny") { Tini = 1, Tfin = 2 });
+            Sub = Sub.Reemplazar(Sub, PG);
+            Assert.Equal("John said color to Mary and johnny", Sub.Sub[1].Texto[0]);
+        }
+
+        [Fact]
+        public void La_ventana_de_nombres_almacenados_los_muestra_y_los_borra_todos()
+        {
+            StringCollection Nombres = new StringCollection();
+            Nombres.AddRange(new[] { "John", "Mary" });
+            ShowStoredNames_Form Ventana = new ShowStoredNames_Form(Nombres, Parametros());
+            Ventana.Show();
+            Assert.Equal("John Mary ", Campo<TextBox>(Ventana, "textBox_StoredNames").Text);
+            Assert.Equal("Erase All Names", Campo<Button>(Ventana, "EraseAll").Text);
+
+            Pulsa(Ventana, "EraseAll_Click");
+            Pulsa(Ventana, "Aceptar_Click");
+
+            Assert.True(Ventana.WasModified);
+            Assert.Empty(Ventana.Show_Nombres_Almacenados);
+        }
+
+        [Fact]
+        public void Acerca_de_muestra_la_version()
+        {
+            AboutBOX Ventana = new AboutBOX();
+            Ventana.Show();
+
+            Assert.Equal("Version 1.6.8.1 - Programmed by Lanletec.", Campo<Label>(Ventana, "labelVersion").Text);
+            Assert.NotNull(Ventana.logoPictureBox.Image);
+        }
+
+        [Fact]
+        public void Salir_copia_las_opciones_a_TAC_Settings_y_un_primer_arranque_las_recupera()
+        {
+            Properties.Settings.Default.Chars_per_Line = 50;
+            Properties.Settings.Default.Erase_Songs = true;
+            Properties.Settings.Default.Lista_Abreviaciones = new StringCollection { "Mr", "Dr" };
+            LimpiaTranscript Ventana = Ventana_Principal();
+
+            Pulsa(Ventana, "Archivo_Exit_Click");
+            Assert.True(Ventana.IsDisposed);
+            Assert.True(File.Exists(Path.Combine(Properties.Settings.Default.Path_Main, "TAC_Settings.xml")));
+
+            Properties.Settings.Default.Reset();
+            Assert.Equal(44, Properties.Settings.Default.Chars_per_Line);
+            Ventana = Ventana_Principal();
+
+            Assert.Equal(50, Campo<NumericUpDown>(Ventana, "MaxChars_per_line").Value);
+            Assert.True(Campo<CheckBox>(Ventana, "EraseSongs").Checked);
+            Assert.Equal(new[] { "Mr", "Dr" }, Properties.Settings.Default.Lista_Abreviaciones.Cast<string>());
+        }
+
+        [Fact]
+        public void La_busqueda_de_actualizaciones_acaba_sin_mas_fuera_de_ClickOnce()
+        {
+            LimpiaTranscript Ventana = Ventana_Principal();
+            System.ComponentModel.DoWorkEventArgs Resultado = new System.ComponentModel.DoWorkEventArgs(null);
+
+            Llama(new AutoUpdate(Ventana), "bgWorker_DoWork", null, Resultado);
+
+            Assert.Equal("NotDeployedViaClickOnce", Resultado.Result.ToString());
+        }
     }
 }
+

@@ -33,10 +33,10 @@ namespace LimpiaTranscript
             int NumLineasTexto = TextoFile.Length;
             int NumAnterior;
             int DesplazamientoIndiceLinGenuina = 0;
-            Sub = new LinSRT[NumLineasTexto / 3];
+            Sub = new LinSRT[NumLineasTexto / 2 + 1];
             float T_ini, T_fin;
             int Index_Final;
-            for (int i = 0; i < (NumLineasTexto / 3); i++)
+            for (int i = 0; i < (NumLineasTexto / 2 + 1); i++)
             {
                 Sub[i] = new LinSRT(); //Clase de cada linea del subtitulo
             }
@@ -1376,7 +1376,7 @@ namespace LimpiaTranscript
                     }
                     else if (!LineaSinTexto(Entrada.Sub[i]))
                     {
-                        if (Encontrado && !LineaSinTexto(Linea_CownWar))
+                        if (!Encontrado && !LineaSinTexto(Linea_CownWar))
                         {
                             Salida.Sub[indice_Sub_Salida] = Linea_CownWar;
                             indice_Sub_Salida++;
