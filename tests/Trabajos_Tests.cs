@@ -93,8 +93,8 @@ namespace LimpiaTranscript.Tests
             TextBox RutaOrigen = Campo<TextBox>(Ventana, "RutaOrigen");
             TextBox RutaDestino = Campo<TextBox>(Ventana, "RutaDestino");
 
-            RutaOrigen.Text = Entrada;
-            Llama(Ventana, "Actualiza_Textbox_Destino", Entrada);
+            Llama(Ventana, "RutaOrigen_DragDrop", RutaOrigen, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { Entrada }), 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link));
+            Assert.Equal(Entrada, RutaOrigen.Text);
             Assert.Equal("in.TAC.srt", RutaDestino.Text);
 
             Campo<ToolStripMenuItem>(Ventana, "Context_Main_Overwrite_Input").Checked = true;
