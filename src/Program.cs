@@ -85,7 +85,7 @@ namespace LimpiaTranscript
                     Fichero_OK = false;
                 }
 
-                Fichero_OK = CargarIdioma_SRT(Idioma_SRT);
+                Fichero_OK = Fichero_OK && CargarIdioma_SRT(Idioma_SRT);
             }
 
             if (Fichero_OK)
@@ -176,6 +176,10 @@ namespace LimpiaTranscript
                         }
                     }
                 }
+            }
+            else
+            {
+                Fichero_OK = false;
             }
             return Fichero_OK;
         }

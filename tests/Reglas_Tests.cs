@@ -224,14 +224,17 @@ namespace LimpiaTranscript.Tests
         [Fact]
         public void Los_subtitulos_sin_texto_reciben_asteriscos_que_luego_se_conservan()
         {
-            string Ruta = Fichero("a.srt", "1\n00:00:01,000 --> 00:00:02,000\n2\n00:00:03,000 --> 00:00:04,000\nHi\n");
-            string Error;
-            SRT Sub = new SRT(Ruta, Encoding.UTF8, out Error);
+            foreach (string Blanco in new[] { "", "\n" })
+            {
+                string Ruta = Fichero("a.srt", "1\n00:00:01,000 --> 00:00:02,000\n" + Blanco + "2\n00:00:03,000 --> 00:00:04,000\nHi\n");
+                string Error;
+                SRT Sub = new SRT(Ruta, Encoding.UTF8, out Error);
 
-            Sub = Sub.Add_Asteriscos_Si_NoTexto(Sub);
-            Sub = Sub.EliminaLineasVacias(Sub.RecortaSRT(Sub));
+                Sub = Sub.Add_Asteriscos_Si_NoTexto(Sub);
+                Sub = Sub.EliminaLineasVacias(Sub.RecortaSRT(Sub));
 
-            Assert.Equal(new[] { new[] { "***" }, new[] { "Hi" } }, Textos(Sub));
+                Assert.Equal(new[] { new[] { "***" }, new[] { "Hi" } }, Textos(Sub));
+            }
         }
 
         [Fact]

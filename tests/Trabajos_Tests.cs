@@ -135,8 +135,7 @@ namespace LimpiaTranscript.Tests
 
             Assert.Equal(SRT_Limpio, Renglones(Path.Combine(Carpeta, "uno.TAC.srt")));
             Assert.Equal(SRT_Limpio, Renglones(Path.Combine(Carpeta, "dos.TAC.srt")));
-            Assert.StartsWith("\n1\nuno.srt\nDone!", Vistos[0]);
-            Assert.Contains("\n2\ndos.srt\n", Vistos[0]);
+            Assert.Equal("\n1\nuno.srt\n" + Ventana.M[2] + "\n2\ndos.srt\n" + Ventana.M[2], Vistos[0]);
         }
 
         [Fact]
@@ -183,6 +182,8 @@ namespace LimpiaTranscript.Tests
             Assert.True(new Idioma_Custom().CargarIdioma_desde_SRT(Ruta, Encoding.UTF8, out Almacen));
             Properties.Settings.Default.Idioma_Custom_Almacen = Almacen;
             Properties.Settings.Default.Idioma_actual = "Custom";
+            Assert.False(new Idioma_Custom().CargarIdioma_desde_SRT(Fichero("notes.srt", "Some notes\nwith no\nsubtitles\n"), Encoding.UTF8, out Almacen));
+            Assert.Null(Almacen);
 
             LimpiaTranscript Ventana = Ventana_Principal();
 

@@ -1451,7 +1451,7 @@ namespace LimpiaTranscript
             {
                 for (int i = 1; i <= NumLineas; i++)
                 {
-                    if (Subt.Sub[i].Texto[0] == string.Empty)
+                    if (string.IsNullOrEmpty(Subt.Sub[i].Texto[0]))
                     {
                         Subt.Sub[i].Texto[0] = "***";
                     }

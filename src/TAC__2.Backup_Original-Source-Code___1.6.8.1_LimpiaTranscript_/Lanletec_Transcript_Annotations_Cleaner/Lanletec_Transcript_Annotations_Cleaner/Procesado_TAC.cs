@@ -442,6 +442,7 @@ namespace LimpiaTranscript
                     // Prepara el Informe Final
                     string Nombre_Entrada_Small = Path.GetFileName(Ruta_Entrada_Individual);
                     Resultado = Resultado + "\n" + (r + 1) + "\n" + Nombre_Entrada_Small + "\n" + Incidencias;
+                    Incidencias = String.Empty;
                 }   // FIN DEL FOR si hubiera más líneas en BATCH que en SALIDA. La salida siempre será menor o igual a la entrada en líneas. Por eso no poongo un OR también para List().BATCH_Count
                 
 
