@@ -238,6 +238,7 @@ namespace LimpiaTranscript
                                 Salida = InsertaTexto_al_Final(Salida, SalTexto[k]);
                             }
                         }
+                        SalTexto = new string[21]; j = 0; //Los renglones ya añadidos no se vuelven a añadir
                     }
                 }
                 if (EsDialog) { Salida = Deshace_Dialogo(Salida); }
@@ -299,6 +300,7 @@ namespace LimpiaTranscript
                                 Salida = InsertaTexto_al_Final(Salida, SalTexto[k]);
                             }
                         }
+                        SalTexto = new string[21]; j = 0; //Los renglones ya añadidos no se vuelven a añadir
                     }
                 }
             }
@@ -369,6 +371,7 @@ namespace LimpiaTranscript
                         int Pos_dospuntos = -1;
                         bool acaba_en_dospuntos;
                         bool EsNombre = RenglonTieneNOMBRE(Renglon, out Pos_dospuntos, out acaba_en_dospuntos);
+                        Pos_dospuntos = Renglon.IndexOf(':'); //En el renglon con etiquetas, no en el texto sin ellas
                         if (EsNombre == true || (i == 0 && acaba_en_dospuntos == true))
                         { //Localiza el : (en las pruebas que se hicieron solo habia uno el buscado)
                             string MayusTest = EliminaEtiquetasSRT_Cadena(Renglon.Substring(0, Pos_dospuntos), true, true, true).ToUpper();
@@ -530,7 +533,7 @@ namespace LimpiaTranscript
                     bool Invalido_acaba_en_dospuntos;
                     if (RenglonTieneNOMBRE(Entrada.Texto[i], out Pos_D, out Invalido_acaba_en_dospuntos) && Pos_D > 1)
                     {
-                        string NomBuscado = EliminaEtiquetasSRT_Cadena(Entrada.Texto[i].Substring(0, Pos_D), true, true, true).Trim().TrimStart();
+                        string NomBuscado = EliminaEtiquetasSRT_Cadena(Entrada.Texto[i].Substring(0, Entrada.Texto[i].IndexOf(':')), true, true, true).Trim().TrimStart();
                         if ((Usados.Count == 0) || (!Usados.Contains(NomBuscado)))
                         {
                             Usados.Add(NomBuscado); cont++;
@@ -708,28 +711,28 @@ namespace LimpiaTranscript
                     aux = Linea.Texto[0].IndexOf(Cadena1_SinEtiqu[0]);
                     if (Cadena1_SinEtiqu[0] == 'i' && Linea.Texto[0].Contains("<i>"))
                     {
-                        if (aux <= Linea.Texto[0].IndexOf("i>"))
+                        if (aux == Linea.Texto[0].IndexOf("i>"))
                         { aux += 3; }
                     }
                     else if (Cadena1_SinEtiqu[0] == 'b' && Linea.Texto[0].Contains("<b>"))
                     {
-                        if (aux <= Linea.Texto[0].IndexOf("b>"))
+                        if (aux == Linea.Texto[0].IndexOf("b>"))
                         { aux += 3; }
                     }
                     else if (Cadena1_SinEtiqu[0] == 'u' && Linea.Texto[0].Contains("<u>"))
                     {
-                        if (aux <= Linea.Texto[0].IndexOf("u>"))
+                        if (aux == Linea.Texto[0].IndexOf("u>"))
                         { aux += 3; }
                     }
                 }
                 if (!string.IsNullOrEmpty(Cadena2) && !string.IsNullOrEmpty(Cadena1_SinEtiqu) && Cadena2.Length >= 2 && Cadena2[0] == '-' && Cadena2[1] == ' ' && aux >= 0)
                 {
-                    if (aux > 0) { aux += -1; }//He desaparecido el 2do espacio pq aux>0 siempre exeptuando el caso de aux=1 que solo desaparece 1 espacio
+                    if (aux > 0 && Linea.Texto[0][aux - 1] != '>') { aux += -1; }//Sin meterse en la etiqueta. He desaparecido el 2do espacio pq aux>0 siempre exeptuando el caso de aux=1 que solo desaparece 1 espacio
                     Linea.Texto[0] = Linea.Texto[0].Substring(0, aux) + "- " + Linea.Texto[0].Substring(aux);
                 }
                 else if (!string.IsNullOrEmpty(Cadena2) && !string.IsNullOrEmpty(Cadena1_SinEtiqu) && Cadena2.Length >= 2 && Cadena2[0] == '-' && Cadena2[1] != ' ' && aux >= 0)
                 {
-                    if (aux > 0) { aux += -1; }//Solo desparece 1 espacio y eso para el caso que aux sea 0 cuando pone <i>- le quitamos la i y el - la coge como aux y no hay que quitar espacios
+                    if (aux > 0 && Linea.Texto[0][aux - 1] != '>') { aux += -1; }//Sin meterse en la etiqueta. Solo desparece 1 espacio y eso para el caso que aux sea 0 cuando pone <i>- le quitamos la i y el - la coge como aux y no hay que quitar espacios
                     Linea.Texto[0] = Linea.Texto[0].Substring(0, aux) + "-" + Linea.Texto[0].Substring(aux);
                 }
             }
@@ -1272,28 +1275,28 @@ namespace LimpiaTranscript
                 CaracterDevolver = Cadena.IndexOf(CadenaNoet[0]);
                 if (CadenaNoet[0] == 'i' && Cadena.Contains("<i>"))
                 {
-                    if (CaracterDevolver <= Cadena.IndexOf("<i>")) { CaracterDevolver += 3; }
+                    if (CaracterDevolver == Cadena.IndexOf("<i>") + 1) { CaracterDevolver = Cadena.IndexOf(CadenaNoet[0], CaracterDevolver + 2); }
                 }
                 else if (CadenaNoet[0] == 'b' && Cadena.Contains("<b>"))
                 {
-                    if (CaracterDevolver <= Cadena.IndexOf("<b>")) { CaracterDevolver += 3; }
+                    if (CaracterDevolver == Cadena.IndexOf("<b>") + 1) { CaracterDevolver = Cadena.IndexOf(CadenaNoet[0], CaracterDevolver + 2); }
                 }
                 else if (CadenaNoet[0] == 'u' && Cadena.Contains("<u>"))
                 {
-                    if (CaracterDevolver <= Cadena.IndexOf("<u>")) { CaracterDevolver += 3; }
+                    if (CaracterDevolver == Cadena.IndexOf("<u>") + 1) { CaracterDevolver = Cadena.IndexOf(CadenaNoet[0], CaracterDevolver + 2); }
                 }
                 //EXCEP
                 else if (CadenaNoet[0] == 'i' && Cadena.Contains("</i>"))
                 {
-                    if (CaracterDevolver <= Cadena.IndexOf("</i>")) { CaracterDevolver += 4; }
+                    if (CaracterDevolver == Cadena.IndexOf("</i>") + 2) { CaracterDevolver = Cadena.IndexOf(CadenaNoet[0], CaracterDevolver + 2); }
                 }
                 else if (CadenaNoet[0] == 'b' && Cadena.Contains("</b>"))
                 {
-                    if (CaracterDevolver <= Cadena.IndexOf("</b>")) { CaracterDevolver += 4; }
+                    if (CaracterDevolver == Cadena.IndexOf("</b>") + 2) { CaracterDevolver = Cadena.IndexOf(CadenaNoet[0], CaracterDevolver + 2); }
                 }
                 else if (CadenaNoet[0] == 'u' && Cadena.Contains("</u>"))
                 {
-                    if (CaracterDevolver <= Cadena.IndexOf("</u>")) { CaracterDevolver += 4; }
+                    if (CaracterDevolver == Cadena.IndexOf("</u>") + 2) { CaracterDevolver = Cadena.IndexOf(CadenaNoet[0], CaracterDevolver + 2); }
                 }
             }
             return CaracterDevolver;

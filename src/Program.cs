@@ -23,7 +23,7 @@ namespace LimpiaTranscript
                 string tt = String.Empty;
                 tt = args[0].ToString();
 
-                string strExtension = Path.GetExtension(tt);
+                string strExtension = Path.GetExtension(tt).ToLowerInvariant();
                 if (tt != string.Empty)
                 {
                     if (strExtension == ".ass" || strExtension == ".srt")

@@ -51,6 +51,10 @@ namespace LimpiaTranscript.Tests
             Sub = new SRT(Fichero("uno.srt", "1\r\n00:00:01,000 --> 00:00:02,000\r\nOnly one\r\n\r\n"), Encoding.UTF8, out Error);
             Assert.Equal(string.Empty, Error);
             Assert.Equal(new[] { new[] { "Only one" } }, Textos(Sub));
+            Sub = new SRT(Fichero("hueco.srt", "1\n00:00:01,000 -> bad\nLost\n\n2\n00:00:03,000 --> 00:00:04,000\nB\n\n3\n00:00:05,000 --> 00:00:06,000\nC\n"), Encoding.UTF8, out Error);
+            Assert.Equal(new[] { new[] { "B" }, new[] { "C" } }, Textos(Sub.RecortaSRT(Sub)));
+            Sub = Subtitulos(new[] { "A" }, new[] { "B" }, new[] { "C" });
+            Assert.Equal(new[] { new[] { "A" }, new[] { "C" } }, Textos(Sub.EliminaLin(Sub, 2)));
         }
 
         [Fact]
@@ -117,6 +121,22 @@ namespace LimpiaTranscript.Tests
             Assert.True(Sub.SaveSRT(Ruta, Encoding.UTF8));
             Assert.Equal(new[] { "1", "01:02:03,500 --> 01:02:05,050", "Hi" }, File.ReadAllLines(Ruta));
             Assert.False(Sub.SaveSRT(Path.Combine(Carpeta, "no", "s.srt"), Encoding.UTF8));
+            string Error;
+            Sub = new SRT(Fichero("leido.srt", "1\n00:00:01,000 --> 00:00:02,000\nHi\n\n"), Encoding.UTF8, out Error);
+            Assert.True(Sub.SaveSRT(Ruta, Encoding.UTF8));
+            Assert.Equal(new[] { "1", "00:00:01,000 --> 00:00:02,000", "Hi" }, File.ReadAllLines(Ruta));
+        }
+
+        [Fact]
+        public void Quitar_solapes_acaba_el_anterior_antes_de_empezar_el_siguiente()
+        {
+            SRT Sub = Subtitulos(new[] { "A" }, new[] { "B" });
+            Sub.Sub[1].Tfin = 3.5f;
+
+            Sub = Sub.EliminaSolape(Sub, false);
+
+            Assert.Equal(2.999f, Sub.Sub[1].Tfin, 3);
+            Assert.False(Sub.Solapadas(Sub.Sub[2], Sub.Sub[1]));
         }
 
         // ---------------------------------------------------------------- cleaning steps
@@ -124,21 +144,21 @@ namespace LimpiaTranscript.Tests
         [Fact]
         public void Anotaciones_se_borran_en_un_renglon_entre_renglones_y_salvo_las_excepciones()
         {
-            SRT Sub = Subtitulos(new[] { "Hi [laughs] there" }, new[] { "(door", "slams) Who?" }, new[] { "[beep] it" }, new[] { "[music]" });
+            SRT Sub = Subtitulos(new[] { "Hi [laughs] there" }, new[] { "(door", "slams) Who?" }, new[] { "[beep] it" }, new[] { "[music]" }, new[] { "Hi (door", "slams) you", "there" });
             Properties.Settings.Default.Is_Activated_Exception_List = true;
             Properties.Settings.Default.Exception_List = Coleccion("beep");
 
             Sub = Sub.Elimina_Anotaciones(Sub, Coleccion("(", ")", "[", "]"));
 
-            Assert.Equal(new[] { new[] { "Hi there" }, new[] { "Who?" }, new[] { "[beep] it" } }, Textos(Sub));
+            Assert.Equal(new[] { new[] { "Hi there" }, new[] { "Who?" }, new[] { "[beep] it" }, new[] { "Hi", "you", "there" } }, Textos(Sub));
         }
 
         [Fact]
         public void Nombres_se_borran_y_con_solo_mayusculas_se_respetan_los_demas()
         {
-            SRT Sub = Subtitulos(new[] { "JOHN: Hi" }, new[] { "Mary: Hello" }, new[] { "At 10:30 we go" });
+            SRT Sub = Subtitulos(new[] { "JOHN: Hi" }, new[] { "Mary: Hello" }, new[] { "At 10:30 we go" }, new[] { "<i>JOHN: Hi</i>" }, new[] { "<i>A: yes</i>" });
 
-            Assert.Equal(new[] { new[] { "Hi" }, new[] { "Hello" }, new[] { "At 10:30 we go" } }, Textos(Sub.EliminaNombres(Sub)));
+            Assert.Equal(new[] { new[] { "Hi" }, new[] { "Hello" }, new[] { "At 10:30 we go" }, new[] { "<i>Hi</i>" }, new[] { "<i>yes</i>" } }, Textos(Sub.EliminaNombres(Sub)));
 
             Properties.Settings.Default.Borrar_si_Mayusculas = true;
             Sub = Subtitulos(new[] { "JOHN: Hi" }, new[] { "Mary: Hello" });
@@ -158,11 +178,11 @@ namespace LimpiaTranscript.Tests
         [Fact]
         public void Canciones_se_borran_entre_dos_delimitadores_aunque_cambien_de_renglon()
         {
-            SRT Sub = Subtitulos(new[] { "* la la * Hi" }, new[] { "* sing it", "loud *" }, new[] { "Go" });
+            SRT Sub = Subtitulos(new[] { "* la la * Hi" }, new[] { "* sing it", "loud *" }, new[] { "Go" }, new[] { "Go * sing", "it * now", "end" });
 
             Sub = Sub.Elimina_Canciones(Sub, Coleccion("*"));
 
-            Assert.Equal(new[] { new[] { "Hi" }, new[] { "Go" } }, Textos(Sub));
+            Assert.Equal(new[] { new[] { "Hi" }, new[] { "Go" }, new[] { "Go", "now", "end" } }, Textos(Sub));
         }
 
         [Fact]
@@ -202,11 +222,14 @@ namespace LimpiaTranscript.Tests
         [Fact]
         public void Los_guiones_se_anaden_al_primer_renglon_de_un_dialogo()
         {
-            SRT Sub = Subtitulos(new[] { "Hi", "- Bye" }, new[] { "Hi", "-Bye" }, new[] { "Hi", "Bye" });
+            SRT Sub = Subtitulos(new[] { "Hi", "- Bye" }, new[] { "Hi", "-Bye" }, new[] { "Hi", "Bye" },
+                new[] { "<i>Hi</i>", "- Bye" }, new[] { "<i>it is</i>", "- Bye" }, new[] { "is it <i>you</i>?", "- Yes" });
 
             Sub = Sub.Añade_guion_1er_renglon(Sub);
 
-            Assert.Equal(new[] { new[] { "- Hi", "- Bye" }, new[] { "-Hi", "-Bye" }, new[] { "Hi", "Bye" } }, Textos(Sub));
+            Assert.Equal(new[] { new[] { "- Hi", "- Bye" }, new[] { "-Hi", "-Bye" }, new[] { "Hi", "Bye" },
+                new[] { "<i>- Hi</i>", "- Bye" }, new[] { "<i>- it is</i>", "- Bye" }, new[] { "- is it <i>you</i>?", "- Yes" } }, Textos(Sub));
+            Assert.Equal(new[] { 0, 3, 3, 6, 4 }, new[] { "it", "<i>it</i>", "<b>bye", "<i><b>it", "</i>it" }.Select(Sub.Pos_1a_letra_Texto_con_Etiquetas));
         }
 
         [Fact]

@@ -70,6 +70,16 @@ namespace LimpiaTranscript.Tests
 
             Assert.Equal(new[] { "Done! The file has been cleaned.\n" }, Vistos);
             Assert.Equal(SRT_Limpio, Renglones(Path.Combine(Carpeta, "in.TAC.srt")));
+
+            Vistos = Procesa(Ventana, Fichero("IN.SRT", SRT_Ejemplo), "IN.TAC.srt");
+            Assert.Equal(new[] { "Done! The file has been cleaned.\n" }, Vistos);
+            Assert.Equal(SRT_Limpio, Renglones(Path.Combine(Carpeta, "IN.TAC.srt")));
+
+            string ASS_Roto = "[Events]\nFormat: Layer, Start, End, Style, Name, MarginL, MarginR, MarginV, Effect, Text\n" +
+                "Dialogue: 0,0:00:01.50,0:00:03.00,Default,,0,0,0,,Hello\nNote: a, b\n";
+            Vistos = Procesa(Ventana, Fichero("roto.ass", ASS_Roto), "roto.TAC.srt");
+            Assert.Equal(new[] { Ventana.M[9] + Ventana.M[10] }, Vistos);
+            Assert.False(File.Exists(Path.Combine(Carpeta, "roto.TAC.srt")));
         }
         [Fact]
         public void Procesar_con_delimitadores_de_anotaciones_erroneos_muestra_su_error()

@@ -474,6 +474,7 @@ namespace LimpiaTranscript
         {
             //Mete el primer subtitulo válido del orignal en el nuevo Subtitulo.
             int NumLineas = LongTotal(Entrada);
+            for (int k = NumLineas + 1; NumLineas >= 0 && k < Entrada.Sub.Length; k++) { if (!LineaVacia(Entrada.Sub[k])) { NumLineas = k; } } //Hasta el último válido, aunque haya huecos
             if (NumLineas >= 1)
             {
                 SRT Salida = new SRT(1);
@@ -499,7 +500,7 @@ namespace LimpiaTranscript
             int NumLineas = LongTotal(Sincro);
             if (NumLineas >= 1 && ind_linea <= NumLineas)
             {
-                Sincro.Sub[ind_linea].Texto = null;
+                Sincro.Sub[ind_linea].Texto = new string[21];
                 Sincro.Sub[ind_linea].Tini = -1;
                 Sincro.Sub[ind_linea].Tfin = -1;
                 Sincro = RecortaSRT(Sincro); //Solo se devuelven subtítulos con Texto y Tiempos válidos.
@@ -557,7 +558,7 @@ namespace LimpiaTranscript
                         }
                         else
                         {
-                            Sincro.Sub[i].Tfin = Sincro.Sub[i + 1].Tini + 0.001f; //Subs posterior (original) inicia 1 ms después del subs anterior
+                            Sincro.Sub[i].Tfin = Sincro.Sub[i + 1].Tini - 0.001f; //Subs posterior (original) inicia 1 ms después del subs anterior
                         }
                     }
                 }
@@ -622,7 +623,7 @@ namespace LimpiaTranscript
                             ind_Linea_Salida++;
                         }
                         //Salto de línea para el siguiente subtitulo (Ocurre siempre, excepto en el último subs)
-                        if (i != NumLineasSRT - 1) Salida[ind_Linea_Salida] = "";
+                        if (ind_Linea_Salida < Salida.Length) Salida[ind_Linea_Salida] = "";
                         ind_Linea_Salida++;
                     }
                 }

@@ -1455,7 +1455,7 @@ namespace LimpiaTranscript
         private void RutaOrigen_DragDrop(object sender, DragEventArgs e)
         {
             string file = IsSingleFile(e);
-            string ext = Path.GetExtension(file);
+            string ext = Path.GetExtension(file)?.ToLowerInvariant();
 
             if (file != null && (ext == ".ass" || ext == ".srt" || ext == ".txt" || ext == ".xml"))
             {
@@ -1469,7 +1469,7 @@ namespace LimpiaTranscript
         private void RutaOrigen_DragEnter(object sender, DragEventArgs e)
         {
             string file = IsSingleFile(e);
-            string ext = Path.GetExtension(file);
+            string ext = Path.GetExtension(file)?.ToLowerInvariant();
 
             if (file != null && (ext == ".ass" || ext == ".srt" || ext == ".txt" || ext == ".xml"))
                 e.Effect = DragDropEffects.Link; // change to Link in stead of Copy or Move

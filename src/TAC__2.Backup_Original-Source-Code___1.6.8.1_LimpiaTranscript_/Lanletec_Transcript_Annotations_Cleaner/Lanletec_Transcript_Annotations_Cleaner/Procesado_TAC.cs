@@ -25,6 +25,7 @@ namespace LimpiaTranscript
 		bool Procesado_en_Progreso;
 		bool Es_Procesado_BATCH;
 		bool ErrorSalvandoSRT;
+		bool ErrorCargandoArchivo;
 		string[] M = new string[15];
 		string Incidencias = String.Empty;
 		string Resultado = String.Empty;
@@ -130,6 +131,7 @@ namespace LimpiaTranscript
 
 
                         SRT miFichero = new SRT(1);
+                        ErrorCargandoArchivo = false;
 
 
 
@@ -139,7 +141,7 @@ namespace LimpiaTranscript
 
                         // *** CARGA SEGÚN LA EXTENSIÓN DEL ARCHIVO  (SRT, XML, ASS, TXT...  y otros) ***
                         // SI ES UN ARCHIVO SSA/ASS  (olvidándome ya de los PING(.PES), IDX/SUB y SSA
-                        if (Path.GetExtension(Ruta_Entrada_Individual) == ".ass")
+                        if (Path.GetExtension(Ruta_Entrada_Individual).ToLowerInvariant() == ".ass")
                         {
 
                             string[] Lines = File.ReadAllLines(Ruta_Entrada_Individual, Charset_INPUT);
@@ -174,10 +176,11 @@ namespace LimpiaTranscript
                                 MainWindow.Process_LoadingCircleStatus(false);
                                 MainWindow.Show_MainWindow_MessageBox(M[9] + M[10], MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 Incidencias += M[9];
+                                ErrorCargandoArchivo = true;
                             }
                         }
                         // SI ES UN TXT
-                        else if (Path.GetExtension(Ruta_Entrada_Individual) == ".txt")
+                        else if (Path.GetExtension(Ruta_Entrada_Individual).ToLowerInvariant() == ".txt")
                         {
                             string[] Lines = File.ReadAllLines(Ruta_Entrada_Individual, Charset_INPUT);
                             string MensajeErrorLeeTXT = String.Empty;
@@ -187,12 +190,13 @@ namespace LimpiaTranscript
                                 MainWindow.Process_LoadingCircleStatus(false);
                                 MainWindow.Show_MainWindow_MessageBox(M[9] + M[10], MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 Incidencias += M[9];
+                                ErrorCargandoArchivo = true;
                             }
 
 
                         }
                         // SI ES CARGA UN SRT USUAL
-                        else if (Path.GetExtension(Ruta_Entrada_Individual) == ".srt")
+                        else if (Path.GetExtension(Ruta_Entrada_Individual).ToLowerInvariant() == ".srt")
                         {
                             String MensajeErrorSRT = String.Empty;
                             miFichero = new SRT(Ruta_Entrada_Individual, Charset_INPUT, out MensajeErrorSRT);
@@ -221,10 +225,11 @@ namespace LimpiaTranscript
                                 MainWindow.Process_LoadingCircleStatus(false);
                                 MainWindow.Show_MainWindow_MessageBox(M[9] + M[10], MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 Incidencias += M[9];
+                                ErrorCargandoArchivo = true;
                             }
                         }
                         // Si es XML (y en el futuro todos del mismo tipo)
-                        else if (Path.GetExtension(Ruta_Entrada_Individual) == ".xml")
+                        else if (Path.GetExtension(Ruta_Entrada_Individual).ToLowerInvariant() == ".xml")
                         {
                             String MensajeErrorXML = String.Empty;
                             String CodigoXMLvalido = String.Empty;
@@ -257,6 +262,7 @@ namespace LimpiaTranscript
                                     MainWindow.Process_LoadingCircleStatus(false);
                                     MainWindow.Show_MainWindow_MessageBox(M[9] + M[10], MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     Incidencias += M[9];
+                                    ErrorCargandoArchivo = true;
                                 }
                             }
                             else
@@ -264,6 +270,7 @@ namespace LimpiaTranscript
                                 MainWindow.Process_LoadingCircleStatus(false);
                                 MainWindow.Show_MainWindow_MessageBox(M[9] + M[10], MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 Incidencias += M[9];
+                                ErrorCargandoArchivo = true;
                             }
                         }    // FIN DEL TIPO DE EXTENSIÓN    (SRT, ASS, TXT...  y otros)
                              /***************************************************************************************************************************************** */
@@ -279,149 +286,153 @@ namespace LimpiaTranscript
 						/***************************************************************************************************************************************** */
 
 
-						// Prepara la ruta final del fichero de salida
-						string RutaFinalSalida = PreparaRutaSalidaFinal(Ruta_Entrada_Individual, RutaFicheroDestino);
-
-
-
-
-
-
-
-                        // Si hay que hacer reemplazos de cualquier tipo, los hacemos
-                        if (Parametros_Globales.Reemplaza_Antes_o_Despues == true)
+						// Si no se pudo leer el fichero, ni se limpia ni se salva
+						if (!ErrorCargandoArchivo)
 						{
-							if (Parametros_Globales.Arreglar_los_Nombres || Parametros_Globales.Arreglar_Errores_CC || Parametros_Globales.Reemplazo_Simple)
+							// Prepara la ruta final del fichero de salida
+							string RutaFinalSalida = PreparaRutaSalidaFinal(Ruta_Entrada_Individual, RutaFicheroDestino);
+
+
+
+
+
+
+
+                            // Si hay que hacer reemplazos de cualquier tipo, los hacemos
+                            if (Parametros_Globales.Reemplaza_Antes_o_Despues == true)
 							{
-								miFichero = miFichero.Reemplazar(miFichero, Parametros_Globales);
+								if (Parametros_Globales.Arreglar_los_Nombres || Parametros_Globales.Arreglar_Errores_CC || Parametros_Globales.Reemplazo_Simple)
+								{
+									miFichero = miFichero.Reemplazar(miFichero, Parametros_Globales);
+								}
 							}
-						}
 
 
 						
-						// Eliminar Etiquetas Word, Sensus y de Fansubs   ( << / >>   <i> <u> <b> </b> </u> </i>)
-						if (Properties.Settings.Default.Erase_Marks)
-						{
-							miFichero = miFichero.EliminaEtiquetasSRT(miFichero, Properties.Settings.Default.Borra_Cursiva, Properties.Settings.Default.Borra_Negrita, Properties.Settings.Default.Borra_Subrayado);
-						}
+							// Eliminar Etiquetas Word, Sensus y de Fansubs   ( << / >>   <i> <u> <b> </b> </u> </i>)
+							if (Properties.Settings.Default.Erase_Marks)
+							{
+								miFichero = miFichero.EliminaEtiquetasSRT(miFichero, Properties.Settings.Default.Borra_Cursiva, Properties.Settings.Default.Borra_Negrita, Properties.Settings.Default.Borra_Subrayado);
+							}
 						
 
 
-						// Eliminar texto repetido entre líneas del fichero [i, etc...]
-						if (Properties.Settings.Default.Erase_RepeatedText_AcrossLines)
-						{
-							miFichero = miFichero.Elimina_Texto_Repetido_Entre_LineasSRT(miFichero);
-						}
-
-
-
-						// Eliminar la 2ª línea
-						if (Properties.Settings.Default.Erase_2ndLine)
-						{
-							miFichero = miFichero.Elimina2renglon(miFichero);
-						}
-
-
-
-						// Eliminar anotaciones
-						if (Properties.Settings.Default.Erase_Annotations)
-						{
-							StringCollection Delim_Anotaciones = new StringCollection();
-							if (RellenaDelim_Anotaciones(Delimitadores_Anotaciones, out Delim_Anotaciones) == false)
+							// Eliminar texto repetido entre líneas del fichero [i, etc...]
+							if (Properties.Settings.Default.Erase_RepeatedText_AcrossLines)
 							{
-								// Finalmente eliminamos las anotaciones de la clase.
-								miFichero = miFichero.Elimina_Anotaciones(miFichero, Delim_Anotaciones);
+								miFichero = miFichero.Elimina_Texto_Repetido_Entre_LineasSRT(miFichero);
 							}
-							else
+
+
+
+							// Eliminar la 2ª línea
+							if (Properties.Settings.Default.Erase_2ndLine)
+							{
+								miFichero = miFichero.Elimina2renglon(miFichero);
+							}
+
+
+
+							// Eliminar anotaciones
+							if (Properties.Settings.Default.Erase_Annotations)
+							{
+								StringCollection Delim_Anotaciones = new StringCollection();
+								if (RellenaDelim_Anotaciones(Delimitadores_Anotaciones, out Delim_Anotaciones) == false)
+								{
+									// Finalmente eliminamos las anotaciones de la clase.
+									miFichero = miFichero.Elimina_Anotaciones(miFichero, Delim_Anotaciones);
+								}
+								else
+								{
+									MainWindow.Process_LoadingCircleStatus(false);
+									MainWindow.Show_MainWindow_MessageBox(M[7], MessageBoxButtons.OK, MessageBoxIcon.Error);
+									Incidencias += M[7];
+								}
+							}
+
+
+
+							// Eliminar Nombres - NO llegan con los NOMBRES en ERROR
+							if (Properties.Settings.Default.Erase_NAMES)
+							{
+								miFichero = miFichero.EliminaNombres(miFichero);
+							}
+
+
+
+							// Eliminar Canciones, que lo he cambiado para que sean líneas de subtítulos, es decir,
+							// elimina todo el subtítulo si encuentra UNO de los delimitadores
+							if (Properties.Settings.Default.Erase_Songs)
+							{
+								StringCollection Delim_Canciones = new StringCollection();
+								if (RellenaDelim_Canciones(Delimitadores_Canciones, out Delim_Canciones) == false)
+								{
+									// Eliminar Las canciones del fichero - Elimina Subtítulo entero
+									miFichero = miFichero.Elimina_Canciones(miFichero, Delim_Canciones);
+								}
+								else
+								{
+									MainWindow.Process_LoadingCircleStatus(false);
+									MainWindow.Show_MainWindow_MessageBox(M[8], MessageBoxButtons.OK, MessageBoxIcon.Error);
+									Incidencias += M[8];
+								}
+							}
+
+
+
+							// Si hay que hacer reemplazos de cualquier tipo, los hacemos. En caso contrario, los sustituimos por los que había en la lista de ReArreglar()
+							if (Parametros_Globales.Reemplaza_Antes_o_Despues == false)
+							{
+								if (Parametros_Globales.Arreglar_los_Nombres || Parametros_Globales.Arreglar_Errores_CC || Parametros_Globales.Reemplazo_Simple)
+								{
+									miFichero = miFichero.Reemplazar(miFichero, Parametros_Globales);
+								}
+
+							}
+
+
+
+							// Añadir puntos suspensivos a líneas incompletas
+							if (Properties.Settings.Default.Add_Puntos_Susp)
+							{
+								miFichero = miFichero.Add_Puntos_Susp(miFichero);
+							}
+
+
+
+							// Añade el Guión al primer renglón de los subtítulos NO añadidos por el algoritmo
+							if (Properties.Settings.Default.Añade_Guion_1er_renglon)
+							{
+								miFichero = miFichero.Añade_guion_1er_renglon(miFichero);
+							}
+
+
+
+							// Partir subtítulos por número de caractéres
+							if (Properties.Settings.Default.Format_Text)
+							{
+								miFichero = miFichero.ReFormateado_del_Texto(miFichero, Properties.Settings.Default.Chars_per_Line, Parametros_Globales);
+							}
+
+
+
+							//Elimina todo renglón que ha quedado vacío después de las exepciones
+							miFichero = miFichero.EliminaLineasVacias(miFichero);
+
+
+
+							// Salva el fichero en formato SRT
+							if (miFichero.SaveSRT(RutaFinalSalida, Convierte_Texto_a_Encoding(Parametros_Globales.Charset_OUTPUT, Ruta_Entrada_Individual)) == false)
 							{
 								MainWindow.Process_LoadingCircleStatus(false);
-								MainWindow.Show_MainWindow_MessageBox(M[7], MessageBoxButtons.OK, MessageBoxIcon.Error);
-								Incidencias += M[7];
-							}
-						}
-
-
-
-						// Eliminar Nombres - NO llegan con los NOMBRES en ERROR
-						if (Properties.Settings.Default.Erase_NAMES)
-						{
-							miFichero = miFichero.EliminaNombres(miFichero);
-						}
-
-
-
-						// Eliminar Canciones, que lo he cambiado para que sean líneas de subtítulos, es decir,
-						// elimina todo el subtítulo si encuentra UNO de los delimitadores
-						if (Properties.Settings.Default.Erase_Songs)
-						{
-							StringCollection Delim_Canciones = new StringCollection();
-							if (RellenaDelim_Canciones(Delimitadores_Canciones, out Delim_Canciones) == false)
-							{
-								// Eliminar Las canciones del fichero - Elimina Subtítulo entero
-								miFichero = miFichero.Elimina_Canciones(miFichero, Delim_Canciones);
-							}
-							else
-							{
-								MainWindow.Process_LoadingCircleStatus(false);
-								MainWindow.Show_MainWindow_MessageBox(M[8], MessageBoxButtons.OK, MessageBoxIcon.Error);
-								Incidencias += M[8];
-							}
-						}
-
-
-
-						// Si hay que hacer reemplazos de cualquier tipo, los hacemos. En caso contrario, los sustituimos por los que había en la lista de ReArreglar()
-						if (Parametros_Globales.Reemplaza_Antes_o_Despues == false)
-						{
-							if (Parametros_Globales.Arreglar_los_Nombres || Parametros_Globales.Arreglar_Errores_CC || Parametros_Globales.Reemplazo_Simple)
-							{
-								miFichero = miFichero.Reemplazar(miFichero, Parametros_Globales);
+								ErrorSalvandoSRT = true;
+								MainWindow.Show_MainWindow_MessageBox(M[14], MessageBoxButtons.OK, MessageBoxIcon.Error);
+								Incidencias += M[14];
 							}
 
+
+							Incidencias += M[2];
 						}
-
-
-
-						// Añadir puntos suspensivos a líneas incompletas
-						if (Properties.Settings.Default.Add_Puntos_Susp)
-						{
-							miFichero = miFichero.Add_Puntos_Susp(miFichero);
-						}
-
-
-
-						// Añade el Guión al primer renglón de los subtítulos NO añadidos por el algoritmo
-						if (Properties.Settings.Default.Añade_Guion_1er_renglon)
-						{
-							miFichero = miFichero.Añade_guion_1er_renglon(miFichero);
-						}
-
-
-
-						// Partir subtítulos por número de caractéres
-						if (Properties.Settings.Default.Format_Text)
-						{
-							miFichero = miFichero.ReFormateado_del_Texto(miFichero, Properties.Settings.Default.Chars_per_Line, Parametros_Globales);
-						}
-
-
-
-						//Elimina todo renglón que ha quedado vacío después de las exepciones
-						miFichero = miFichero.EliminaLineasVacias(miFichero);
-
-
-
-						// Salva el fichero en formato SRT
-						if (miFichero.SaveSRT(RutaFinalSalida, Convierte_Texto_a_Encoding(Parametros_Globales.Charset_OUTPUT, Ruta_Entrada_Individual)) == false)
-						{
-							MainWindow.Process_LoadingCircleStatus(false);
-							ErrorSalvandoSRT = true;
-							MainWindow.Show_MainWindow_MessageBox(M[14], MessageBoxButtons.OK, MessageBoxIcon.Error);
-							Incidencias += M[14];
-						}
-
-
-						Incidencias += M[2];
 
                         // SI NO HAY ARCHIVO DE ENTRADA
                     }
@@ -452,8 +463,8 @@ namespace LimpiaTranscript
                 // Lanza la ventana de que se ha completado
                 if (!Es_Procesado_BATCH)
                 {
-                    // Siempre cuando en SAVE... salte la excepción que no salga esto
-                    if (ErrorSalvandoSRT == false)
+                    // Siempre cuando en SAVE... (o al leer el fichero) salte la excepción que no salga esto
+                    if (ErrorSalvandoSRT == false && ErrorCargandoArchivo == false)
                     {
                         MainWindow.Process_LoadingCircleStatus(false);
                         MainWindow.Show_MainWindow_MessageBox(M[2], MessageBoxButtons.OK, MessageBoxIcon.Information);
