@@ -54,8 +54,8 @@ namespace LimpiaTranscript
         
         private void Actualiza_Texto_Mensajes()
         {
-            string[] fields1; // buttons and labels
-            GP.IDIOMA.Localizacion(GP.Current_Language, "Advanced_Options", string.Empty, string.Empty, string.Empty, out M, out C, out fields1, out T);
+            string[] E;
+            GP.IDIOMA.Localizacion(GP.Current_Language, "Advanced_Options", string.Empty, string.Empty, string.Empty, out M, out C, out E, out T);
         }
         
         private void Actualizar_Controles_AdT()
@@ -442,13 +442,13 @@ namespace LimpiaTranscript
 
         private void radioButton_set_Extension_CheckedChanged(object sender, EventArgs e)
         {
-            Enable_or_not_TextBox_Extension_Saida();
+            Enable_or_not_TextBox_Extension_Salida();
             Properties.Settings.Default.Sobreescribir_Entrada = false;
         }
 
         private void radioButton_set_overwriteFileName_CheckedChanged(object sender, EventArgs e)
         {
-            Enable_or_not_TextBox_Extension_Saida();
+            Enable_or_not_TextBox_Extension_Salida();
             Properties.Settings.Default.Sobreescribir_Entrada = true;
         }
 
@@ -457,7 +457,7 @@ namespace LimpiaTranscript
             Properties.Settings.Default.Output_FileName_Extension_TAC = this.textBox_Extension_Salida.Text;
         }
         
-        private void Enable_or_not_TextBox_Extension_Saida()
+        private void Enable_or_not_TextBox_Extension_Salida()
         {
             if (this.radioButton_set_Extension.Checked == true) this.textBox_Extension_Salida.Enabled = true;
             else this.textBox_Extension_Salida.Enabled = false;

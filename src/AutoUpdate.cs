@@ -17,10 +17,10 @@ namespace LimpiaTranscript
 
         public void AutoUpdate_Check_Launch()
         {
-            System.ComponentModel.BackgroundWorker bgWorder = new System.ComponentModel.BackgroundWorker();
-            bgWorder.DoWork += new DoWorkEventHandler(bgWorker_DoWork);
-            bgWorder.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bgWorder_RunWorkerCompleted);
-            bgWorder.RunWorkerAsync();
+            System.ComponentModel.BackgroundWorker bgWorker = new System.ComponentModel.BackgroundWorker();
+            bgWorker.DoWork += new DoWorkEventHandler(bgWorker_DoWork);
+            bgWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bgWorker_RunWorkerCompleted);
+            bgWorker.RunWorkerAsync();
         }
 
         private void bgWorker_DoWork(object sender, DoWorkEventArgs e)
@@ -83,7 +83,7 @@ namespace LimpiaTranscript
             }
         }
 
-        void bgWorder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        void bgWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             switch ((UpdateStatuses)e.Result)
             {

@@ -1412,7 +1412,7 @@ namespace LimpiaTranscript
         {
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
             openFileDialog1.Title = M[0];
-            openFileDialog1.Filter = "Subrip (*.srt)|*.srt|Advanced SubStation AlphaSubrip (*.ass)|*.ass|Text Files (*.txt)|*.txt|Extensible Markup Language (*.xml)|*.xml";
+            openFileDialog1.Filter = "Subrip (*.srt)|*.srt|Advanced SubStation Alpha (*.ass)|*.ass|Text Files (*.txt)|*.txt|Extensible Markup Language (*.xml)|*.xml";
             openFileDialog1.FilterIndex = 1;
             openFileDialog1.RestoreDirectory = false;
             openFileDialog1.Multiselect = false;
@@ -1535,7 +1535,7 @@ namespace LimpiaTranscript
 
         private void Procesado_Click(object sender, EventArgs e)
         {
-            Procesado_TAC ProTac = new Procesado_TAC(this, Archivos_Entada_BATCH, Archivos_Salida_BATCH, RutaOrigen.Text, RutaDestino.Text, Delimitadores_Anotaciones.Text, Delimitadores_Canciones.Text, M, Parametros_Globales);
+            Procesado_TAC ProTac = new Procesado_TAC(this, Archivos_Entrada_BATCH, Archivos_Salida_BATCH, RutaOrigen.Text, RutaDestino.Text, Delimitadores_Anotaciones.Text, Delimitadores_Canciones.Text, M, Parametros_Globales);
             ProTac.Launch_Process_Worker();
         }
 
@@ -1827,7 +1827,7 @@ namespace LimpiaTranscript
             {
                 Estado_Progreso.Text = E[0];
             }
-            else if (Archivos_Entada_BATCH.Count == Archivos_Salida_BATCH.Count && Archivos_Entada_BATCH.Count > 0 && Archivos_Salida_BATCH.Count > 0)
+            else if (Archivos_Entrada_BATCH.Count == Archivos_Salida_BATCH.Count && Archivos_Entrada_BATCH.Count > 0 && Archivos_Salida_BATCH.Count > 0)
             {
                 Estado_Progreso.Text = E[6];
             }
@@ -1976,7 +1976,7 @@ namespace LimpiaTranscript
             MaxChars_per_line_ValueChanged(sender, e);
             Delimitadores_Anotaciones_TextChanged(sender, e);
             Delimitadores_Canciones_TextChanged(sender, e);
-            Archivos_Entada_BATCH = new StringCollection();
+            Archivos_Entrada_BATCH = new StringCollection();
             Archivos_Salida_BATCH = new StringCollection();
             RutaOrigen.Enabled = true;
             RutaDestino.Enabled = true;
@@ -2008,7 +2008,6 @@ namespace LimpiaTranscript
 
         private void Menu_Donate_Click(object sender, EventArgs e)
         {
-            string Enlace2 = string.Empty;
             string PayPal_ID = "donations@payee.example";
             string LIDIOMA = "ES";
 
@@ -2020,9 +2019,9 @@ namespace LimpiaTranscript
 
             string MONEDA = "EUR";
 
-            Enlace2 = Enlace2 + "https://www.paypal.com/cgi-bin/webscr?cmd=_donations&business=" + PayPal_ID + "&lc=" + LIDIOMA + "&item_name=" + ProductID + "&currency_code=" + MONEDA + "&bn=PP%2dDonationsBF";
+            string Enlace = "https://www.paypal.com/cgi-bin/webscr?cmd=_donations&business=" + PayPal_ID + "&lc=" + LIDIOMA + "&item_name=" + ProductID + "&currency_code=" + MONEDA + "&bn=PP%2dDonationsBF";
 
-            Process.Start(Enlace2);
+            Process.Start(Enlace);
         }
 
         // Metodo encargado de comprobar los elementos almacenados en nuestro SETTINGS, que es el campo que se ha preparado para almacenar el listado.
@@ -2243,9 +2242,9 @@ namespace LimpiaTranscript
             {
                 Ruta_reporte = Path.GetDirectoryName(RutaOrigen.Text) + Path.DirectorySeparatorChar + "Status_Report_NO";
             }
-            else if (Archivos_Entada_BATCH.Count > 0)
+            else if (Archivos_Entrada_BATCH.Count > 0)
             {
-                Ruta_reporte = Path.GetDirectoryName(Archivos_Entada_BATCH[0]) + Path.DirectorySeparatorChar + "Status_Report_NO";
+                Ruta_reporte = Path.GetDirectoryName(Archivos_Entrada_BATCH[0]) + Path.DirectorySeparatorChar + "Status_Report_NO";
             }
             else
             {
@@ -2337,7 +2336,7 @@ namespace LimpiaTranscript
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
             openFileDialog1.Title = M[0];
             openFileDialog1.InitialDirectory = Properties.Settings.Default.Ruta_Input;
-            openFileDialog1.Filter = "Subrip (*.srt)|*.srt|Advanced SubStation AlphaSubrip (*.ass)|*.ass|Text Files (*.txt)|*.txt";
+            openFileDialog1.Filter = "Subrip (*.srt)|*.srt|Advanced SubStation Alpha (*.ass)|*.ass|Text Files (*.txt)|*.txt";
             openFileDialog1.FilterIndex = 1;
             openFileDialog1.RestoreDirectory = false;
             openFileDialog1.Multiselect = true;
@@ -2358,7 +2357,7 @@ namespace LimpiaTranscript
 
                     RutaOutput_Batch = NombreFichero_OUT;
 
-                    Archivos_Entada_BATCH.Add(RutaInput_Batch);
+                    Archivos_Entrada_BATCH.Add(RutaInput_Batch);
                     Archivos_Salida_BATCH.Add(RutaOutput_Batch);
                     RutaOrigen.Text = M[11];
                     RutaDestino.Text = M[11];
@@ -2480,13 +2479,13 @@ namespace LimpiaTranscript
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 Idioma_Custom IDIOMA = new Idioma_Custom();
-                StringCollection Adress_BD3D;
-                if (IDIOMA.CargarIdioma_desde_SRT(openFileDialog1.FileName, System.Text.Encoding.UTF8, out Adress_BD3D))
+                StringCollection Almacen_Idioma_Custom;
+                if (IDIOMA.CargarIdioma_desde_SRT(openFileDialog1.FileName, System.Text.Encoding.UTF8, out Almacen_Idioma_Custom))
                 {
                     Properties.Settings.Default.Idioma_Anterior_a_Custom = Parametros_Globales.Current_Language;
                     Parametros_Globales.Current_Language = "Custom";
                     Parametros_Globales.IDIOMA.Idioma_Loaded_SRT = IDIOMA;
-                    Properties.Settings.Default.Idioma_Custom_Almacen = Adress_BD3D;
+                    Properties.Settings.Default.Idioma_Custom_Almacen = Almacen_Idioma_Custom;
 
                     Selecciona_Check_Idiomas();
 
@@ -2591,7 +2590,7 @@ namespace LimpiaTranscript
         public string[] M = new string[15];
         public string[] E = new string[15];
         public string[] T = new string[15];
-        public StringCollection Archivos_Entada_BATCH = new StringCollection();
+        public StringCollection Archivos_Entrada_BATCH = new StringCollection();
         public StringCollection Archivos_Salida_BATCH = new StringCollection();
         LoadingCircle LC = new LoadingCircle();
 

@@ -1210,9 +1210,9 @@ namespace LimpiaTranscript
                                     EsYa = true; pos2do_guion = pos_guion2;
                                     if (Entrada.Texto[i].Length > (Dialogo_sinetiq.Length))
                                     { //le añado la diferencia de distancia entre la cadena sin etiquetas y la que no
-                                        string Auxqpetas = Entrada.Texto[i];
-                                        int Hyfin1 = Auxqpetas.IndexOf("-");
-                                        int Hyfin2 = Auxqpetas.IndexOf("-", (Hyfin1 + 1));
+                                        string Renglon_con_Etiquetas = Entrada.Texto[i];
+                                        int Hyfin1 = Renglon_con_Etiquetas.IndexOf("-");
+                                        int Hyfin2 = Renglon_con_Etiquetas.IndexOf("-", (Hyfin1 + 1));
                                         pos2do_guion = Hyfin2;
                                     }
                                 }

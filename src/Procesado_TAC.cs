@@ -14,7 +14,7 @@ namespace LimpiaTranscript
 		LimpiaTranscript MainWindow;
 
 		// Atributos
-		StringCollection Archivos_Entada_BATCH;
+		StringCollection Archivos_Entrada_BATCH;
 		StringCollection Archivos_Salida_BATCH;
 		GlobalParamTAC Parametros_Globales;
 
@@ -38,7 +38,7 @@ namespace LimpiaTranscript
 		public Procesado_TAC(LimpiaTranscript MainWindow_, StringCollection FilesInput, StringCollection FilesOutput, String Path_Origen, String Path_Destino, String Delim_Anotaciones, String Delim_Canciones, String[] MainWindow_Mensajes, GlobalParamTAC PG)
 		{
 			this.MainWindow = MainWindow_;
-			this.Archivos_Entada_BATCH = FilesInput;
+			this.Archivos_Entrada_BATCH = FilesInput;
 			this.Archivos_Salida_BATCH = FilesOutput;
 			this.Path_Archivo_Origen = Path_Origen;
 			this.Path_Archivo_Destino = Path_Destino;
@@ -79,12 +79,12 @@ namespace LimpiaTranscript
 				/* COMPROBACIONES Y CONTROLES DE CALIDAD ------------------------------------------------------------ */
 				// Control de modo de Procesado Normal o Modo Procesado_List().BATCH
 				// Si los 2 Arrays de entrada y salida tienen el mismo número de líneas y mayores a 0 quiere decir que es Procesado_List().BATCH
-				if (Archivos_Entada_BATCH.Count == 0 && Archivos_Salida_BATCH.Count == 0)
+				if (Archivos_Entrada_BATCH.Count == 0 && Archivos_Salida_BATCH.Count == 0)
 				{
-					Archivos_Entada_BATCH.Add(this.Path_Archivo_Origen);
+					Archivos_Entrada_BATCH.Add(this.Path_Archivo_Origen);
 					Archivos_Salida_BATCH.Add(this.Path_Archivo_Destino);
 				}
-				else if (Archivos_Entada_BATCH.Count == Archivos_Salida_BATCH.Count && Archivos_Entada_BATCH.Count > 0 && Archivos_Salida_BATCH.Count > 0)
+				else if (Archivos_Entrada_BATCH.Count == Archivos_Salida_BATCH.Count && Archivos_Entrada_BATCH.Count > 0 && Archivos_Salida_BATCH.Count > 0)
 				{
 					this.Es_Procesado_BATCH = true;
 				}
@@ -109,9 +109,9 @@ namespace LimpiaTranscript
 				 * */
                 int r = 0;
                 int p = 0;
-                for (r = 0; r < Archivos_Entada_BATCH.Count && p < Archivos_Salida_BATCH.Count; r++, p++)
+                for (r = 0; r < Archivos_Entrada_BATCH.Count && p < Archivos_Salida_BATCH.Count; r++, p++)
                 {
-                    String Ruta_Entrada_Individual = Archivos_Entada_BATCH[r];
+                    String Ruta_Entrada_Individual = Archivos_Entrada_BATCH[r];
                     String RutaFicheroDestino = Archivos_Salida_BATCH[p];
                     PATH_para_TXT_ERROR = Ruta_Entrada_Individual;        // Lo cargamos lo primero para por si acaso
 
@@ -496,9 +496,9 @@ namespace LimpiaTranscript
 		private void Borrar_Collecciones_Archivos_Entrada_y_Salida()
 		{
 			// Aquí borramos (dejamos vacíos) los Archivos de Entrada a Procesado_List().BATCH
-			Archivos_Entada_BATCH = new StringCollection();
+			Archivos_Entrada_BATCH = new StringCollection();
 			Archivos_Salida_BATCH = new StringCollection();
-			MainWindow.Archivos_Entada_BATCH = new StringCollection();
+			MainWindow.Archivos_Entrada_BATCH = new StringCollection();
 			MainWindow.Archivos_Salida_BATCH = new StringCollection();
 		}
 

@@ -20,15 +20,14 @@ namespace LimpiaTranscript
             // Save the argument for start-up
             if (args.Length == 1)
             {
-                string tt = String.Empty;
-                tt = args[0].ToString();
+                string Ruta_Argumento = args[0];
 
-                string strExtension = Path.GetExtension(tt).ToLowerInvariant();
-                if (tt != string.Empty)
+                string strExtension = Path.GetExtension(Ruta_Argumento).ToLowerInvariant();
+                if (Ruta_Argumento != string.Empty)
                 {
                     if (strExtension == ".ass" || strExtension == ".srt")
                     {
-                        Properties.Settings.Default.Path_Entrada_Arrastrando = tt;
+                        Properties.Settings.Default.Path_Entrada_Arrastrando = Ruta_Argumento;
                     }
                 }
             }

@@ -1042,15 +1042,14 @@ namespace LimpiaTranscript
         private StringCollection LeeNombresDesdeArchivo(string Path_Archivo_Nombres)
         {
             Encoding CodigPag = Convierte_Texto_a_Encoding(GP.Charset_NAMES, Path_Archivo_Nombres);
-            string[] Prueba;
-            Prueba = File.ReadAllLines(Path_Archivo_Nombres, CodigPag);
+            string[] Lineas_Fichero = File.ReadAllLines(Path_Archivo_Nombres, CodigPag);
             StringCollection Nombres_Del_Fichero = new StringCollection();
 
-            foreach (string Nombres in Prueba)
+            foreach (string Nombres in Lineas_Fichero)
             {
-                if (FormateaNombres(Nombres, out StringCollection NombresFromateados))
+                if (FormateaNombres(Nombres, out StringCollection NombresFormateados))
                 {
-                    foreach (string Nombre in NombresFromateados)
+                    foreach (string Nombre in NombresFormateados)
                     {
                         if (Nombre != null && Nombre != string.Empty)
                         {

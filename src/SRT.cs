@@ -1164,13 +1164,13 @@ namespace LimpiaTranscript
             int PtoCorte = 0;
             int Longitud = Texto_Total_linea.Length;
             int NumRenglon = 0;
-            int Mininimo_Max_Chars = Convert.ToInt32(NumMaxChar * 0.8f);
+            int Minimo_Max_Chars = Convert.ToInt32(NumMaxChar * 0.8f);
             int Max_Chars_Altern_if_pga_T_mayor = Convert.ToInt32(NumMaxChar * 1.5f);
             string Texto_sin_Tags = EliminaEtiquetasSRT_Cadena(Texto_Total_linea, true, true, true);
             if (LongText(Linea) == 1 && //Se comprueba que es una sola linea de texto.
-                Texto_sin_Tags.Length >= Mininimo_Max_Chars &&
+                Texto_sin_Tags.Length >= Minimo_Max_Chars &&
                 Texto_sin_Tags.Length < Max_Chars_Altern_if_pga_T_mayor &&
-                Properties.Settings.Default.Parte_tb_si_mayor_de_Xp) NumMaxChar = Mininimo_Max_Chars; //El texto se partirá más casi seguro
+                Properties.Settings.Default.Parte_tb_si_mayor_de_Xp) NumMaxChar = Minimo_Max_Chars; //El texto se partirá más casi seguro
             if (Texto_sin_Tags.Length > NumMaxChar)
             {
                 while (Longitud > NumMaxChar)
@@ -1214,13 +1214,13 @@ namespace LimpiaTranscript
             //Calcula el NuevoNumMaxChars que será el correcto para el Nº de renglones deseados
             double Nuevo_NumMax_ChartFloat = (double)Longitud / GlobalParams.NumMaxChar;
             int Nuevo_NumMax_ChartInt = Convert.ToInt16(Math.Ceiling(Longitud / Math.Ceiling(Nuevo_NumMax_ChartFloat)));
-            int Mininimo_Max_Chars = Convert.ToInt32(NumMaxChar * 0.8f);
+            int Minimo_Max_Chars = Convert.ToInt32(NumMaxChar * 0.8f);
             int Max_Chars_Altern_if_pga_T_mayor = Convert.ToInt32(NumMaxChar * 1.5f);
             string Texto_sin_Tags = EliminaEtiquetasSRT_Cadena(Texto_Total_linea, true, true, true);
             if (LongText(Linea) == 1 && //Se comprueba que es una sola linea de texto.
-                Texto_sin_Tags.Length >= Mininimo_Max_Chars &&
+                Texto_sin_Tags.Length >= Minimo_Max_Chars &&
                 Texto_sin_Tags.Length < Max_Chars_Altern_if_pga_T_mayor &&
-                Properties.Settings.Default.Parte_tb_si_mayor_de_Xp) NumMaxChar = Mininimo_Max_Chars;
+                Properties.Settings.Default.Parte_tb_si_mayor_de_Xp) NumMaxChar = Minimo_Max_Chars;
             if (Texto_sin_Tags.Length > NumMaxChar)
             {
                 while (Longitud > NumMaxChar)
@@ -1276,7 +1276,7 @@ namespace LimpiaTranscript
         public SRT Elimina_Texto_Repetido_Entre_LineasSRT(SRT Entrada)
         {
             float MilisegundosMaxFusion = 0.5f;
-            float MaximaDuarcion = 5f; //Ajustable
+            float MaximaDuracion = 5f; //Ajustable
 
             int NumLineas = LongTotal(Entrada);
             //Añado nuevo sub vacío para garantizar fin array.
@@ -1290,7 +1290,7 @@ namespace LimpiaTranscript
                 Entrada = ReemplazaCosas_si_No_DentroPalabra(Entrada, "void", string.Empty);
                 Entrada = ReemplazaCosas_si_No_DentroPalabra(Entrada, "void.", string.Empty);
 
-                LinSRT Linea_CownWar = null; //Linea y sublinea de Comprobacion
+                LinSRT Linea_Comprobacion = null; //Linea y sublinea de Comprobacion
                 for (int i = 1; i < NumLineas + 1; i++)
                 {
                     bool Encontrado;
@@ -1309,77 +1309,77 @@ namespace LimpiaTranscript
                         }
                     }
                     LinSRT Linea = Entrada.Sub[i]; //Linea Actual.
-                    if (Linea_CownWar == null)
-                        Linea_CownWar = Linea;
-                    if (!(LineaSinTexto(Linea_CownWar)) && Encontrado != false)
+                    if (Linea_Comprobacion == null)
+                        Linea_Comprobacion = Linea;
+                    if (!(LineaSinTexto(Linea_Comprobacion)) && Encontrado != false)
                     {
-                        if (FusionaLineas(Salida.Sub[indice_Sub_Salida - 1], Linea_CownWar) != null)
+                        if (FusionaLineas(Salida.Sub[indice_Sub_Salida - 1], Linea_Comprobacion) != null)
                         {
-                            Linea_CownWar.Texto[0] = string.Empty;
-                            Linea_CownWar = LinSRT.Elimina_Renglones_null_o_vacios_intermedios(Linea_CownWar);
+                            Linea_Comprobacion.Texto[0] = string.Empty;
+                            Linea_Comprobacion = LinSRT.Elimina_Renglones_null_o_vacios_intermedios(Linea_Comprobacion);
                         }
                         //Fusiona Lineas si Tini <= 0.5; Tini - Tfin > 0 Siempre!!
-                        if (SubLinea.Tini - Linea_CownWar.Tfin >= 0 && SubLinea.Tini - Linea_CownWar.Tfin <= MilisegundosMaxFusion)
+                        if (SubLinea.Tini - Linea_Comprobacion.Tfin >= 0 && SubLinea.Tini - Linea_Comprobacion.Tfin <= MilisegundosMaxFusion)
                         {
-                            if ((Linea_CownWar.Dur + SubLinea.Dur) < MaximaDuarcion) // Duración máxima por linea que no nos pasemos...
+                            if ((Linea_Comprobacion.Dur + SubLinea.Dur) < MaximaDuracion) // Duración máxima por linea que no nos pasemos...
                             {
-                                LinSRT FusionCheck = FusionaLineas(Linea_CownWar, SubLinea);
+                                LinSRT FusionCheck = FusionaLineas(Linea_Comprobacion, SubLinea);
                                 if (FusionCheck != null)
                                 {
-                                    if (LongCharTotal(FusionCheck, true) < (2 * Properties.Settings.Default.Chars_per_Line) && LinSRT.LongText(Linea_CownWar) <= 3) //Fusionado correctamente
+                                    if (LongCharTotal(FusionCheck, true) < (2 * Properties.Settings.Default.Chars_per_Line) && LinSRT.LongText(Linea_Comprobacion) <= 3) //Fusionado correctamente
                                     {
-                                        Linea_CownWar = ArreglaEtiquetasJuntas(FusionCheck);
+                                        Linea_Comprobacion = ArreglaEtiquetasJuntas(FusionCheck);
                                     }
                                     else
                                     {
-                                        if (!LineaSinTexto(Linea_CownWar))
+                                        if (!LineaSinTexto(Linea_Comprobacion))
                                         {
-                                            Salida.Sub[indice_Sub_Salida] = Linea_CownWar;
+                                            Salida.Sub[indice_Sub_Salida] = Linea_Comprobacion;
                                             indice_Sub_Salida++;
                                         }
-                                        Linea_CownWar = SubLinea;
+                                        Linea_Comprobacion = SubLinea;
                                     }
                                 }
                                 else
                                 {
-                                    if (!LineaSinTexto(Linea_CownWar))
+                                    if (!LineaSinTexto(Linea_Comprobacion))
                                     {
-                                        Salida.Sub[indice_Sub_Salida] = Linea_CownWar;
+                                        Salida.Sub[indice_Sub_Salida] = Linea_Comprobacion;
                                         indice_Sub_Salida++;
                                     }
-                                    Linea_CownWar = SubLinea;
+                                    Linea_Comprobacion = SubLinea;
                                 }
                             }
                             else //No cumple la máxima Duracion
                             {
-                                if (!LineaSinTexto(Linea_CownWar))
+                                if (!LineaSinTexto(Linea_Comprobacion))
                                 {
-                                    Salida.Sub[indice_Sub_Salida] = Linea_CownWar;
+                                    Salida.Sub[indice_Sub_Salida] = Linea_Comprobacion;
                                     indice_Sub_Salida++;
                                 }
-                                Linea_CownWar = SubLinea;
+                                Linea_Comprobacion = SubLinea;
                             }
 
                         }
                         else //Las líneas van a más de medio segundo de diferencia
                         {
-                            if (!LineaSinTexto(Linea_CownWar))
+                            if (!LineaSinTexto(Linea_Comprobacion))
                             {
-                                Salida.Sub[indice_Sub_Salida] = Linea_CownWar;
+                                Salida.Sub[indice_Sub_Salida] = Linea_Comprobacion;
                                 indice_Sub_Salida++;
                             }
                             if (LineaSinTexto(SubLinea))
                             {
                                 SubLinea.Texto[0] = " "; //Create an Empty, not nulled, emmpy line-text to preserve subs space
                             }
-                            Linea_CownWar = SubLinea;
+                            Linea_Comprobacion = SubLinea;
                         }
                     }
                     else if (!LineaSinTexto(Entrada.Sub[i]))
                     {
-                        if (!Encontrado && !LineaSinTexto(Linea_CownWar))
+                        if (!Encontrado && !LineaSinTexto(Linea_Comprobacion))
                         {
-                            Salida.Sub[indice_Sub_Salida] = Linea_CownWar;
+                            Salida.Sub[indice_Sub_Salida] = Linea_Comprobacion;
                             indice_Sub_Salida++;
                         }
                     }

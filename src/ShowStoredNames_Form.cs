@@ -212,13 +212,13 @@ namespace LimpiaTranscript
 
         void Actualiza_Texto_Mensajes()
         {
-            string[] MensajesError_titulo;
-            string[] MensajesError_contenido;
+            string[] E;
+            string[] T;
 
             GP.IDIOMA.Localizacion(GP.Current_Language, "Ventana_Muestra_Nombres"
                                    , string.Empty, string.Empty, string.Empty
                                    , out M, out C
-                                   , out MensajesError_titulo, out MensajesError_contenido);
+                                   , out E, out T);
         }
 
         void Actualiza_Texto_Controles()

@@ -77,7 +77,7 @@ namespace LimpiaTranscript.Tests
         // Runs the cleaning as the Process button does, but on this thread, and returns the messages shown.
         protected static List<string> Procesa(LimpiaTranscript Ventana, string Entrada, string Salida)
         {
-            Procesado_TAC Proceso = new Procesado_TAC(Ventana, Ventana.Archivos_Entada_BATCH, Ventana.Archivos_Salida_BATCH,
+            Procesado_TAC Proceso = new Procesado_TAC(Ventana, Ventana.Archivos_Entrada_BATCH, Ventana.Archivos_Salida_BATCH,
                 Entrada, Salida, Campo<TextBox>(Ventana, "Delimitadores_Anotaciones").Text, Campo<TextBox>(Ventana, "Delimitadores_Canciones").Text,
                 Ventana.M, Ventana.Parametros_Globales);
             return Mensajes(() => Llama(Proceso, "Worker_Procesado_DoWork", null, new DoWorkEventArgs(null)));

@@ -138,7 +138,7 @@ namespace LimpiaTranscript.Tests
             string Uno = Fichero("uno.srt", SRT_Ejemplo);
             string Dos = Fichero("dos.srt", SRT_Ejemplo);
             LimpiaTranscript Ventana = Ventana_Principal();
-            Ventana.Archivos_Entada_BATCH.AddRange(new[] { Uno, Dos });
+            Ventana.Archivos_Entrada_BATCH.AddRange(new[] { Uno, Dos });
             Ventana.Archivos_Salida_BATCH.AddRange(new[] { "uno.TAC.srt", "dos.TAC.srt" });
 
             var Vistos = Procesa(Ventana, string.Empty, string.Empty);
@@ -155,14 +155,14 @@ namespace LimpiaTranscript.Tests
             Campo<NumericUpDown>(Ventana, "MaxChars_per_line").Value = 30;
             Campo<TextBox>(Ventana, "Delimitadores_Anotaciones").Text = "<,>";
             Campo<TextBox>(Ventana, "Delimitadores_Canciones").Text = "#";
-            Ventana.Archivos_Entada_BATCH.Add("x.srt");
+            Ventana.Archivos_Entrada_BATCH.Add("x.srt");
 
             Pulsa(Ventana, "Restore_Defaults_Click");
 
             Assert.Equal(44, Properties.Settings.Default.Chars_per_Line);
             Assert.Equal("(,);[,];{,}", Properties.Settings.Default.Delim_Anotaciones);
             Assert.Equal("¶ *", Properties.Settings.Default.Delim_Canciones);
-            Assert.Empty(Ventana.Archivos_Entada_BATCH);
+            Assert.Empty(Ventana.Archivos_Entrada_BATCH);
             Assert.Equal("Drag here a *.srt / *.ass file or Browse", Campo<TextBox>(Ventana, "RutaOrigen").Text);
         }
 
