@@ -197,7 +197,7 @@ namespace LimpiaTranscript
 
             if (Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName == "es")
             {
-                Text = string.Format(("Info de: {0}"), ("[ Lanletec ] TAC v" + AssemblyVersion));
+                Text = string.Format("Info de: {0}", "[ Lanletec ] TAC v" + AssemblyVersion);
 
 
                 labelProductName.Text = "Limpiador Automático de Transcripciones";
@@ -208,11 +208,11 @@ namespace LimpiaTranscript
                 linkLabel_MyMail.Text = Support_Mail;
                 MyBlogINFO.Text = "Más información en mi blog:";
                 linkLabel_MyBlog.Text = URL_My_Blog;
-                okButton.Text = ("Aceptar");
+                okButton.Text = "Aceptar";
             }
             else
             {
-                Text = string.Format(("About {0}"), ("[ Lanletec ] TAC v" + AssemblyVersion));
+                Text = string.Format("About {0}", "[ Lanletec ] TAC v" + AssemblyVersion);
 
 
                 labelProductName.Text = "Automatic Transcript Annotations Cleaner";
@@ -224,7 +224,7 @@ namespace LimpiaTranscript
                 linkLabel_MyMail.Text = Support_Mail;
                 MyBlogINFO.Text = "Additional information in my blog:";
                 linkLabel_MyBlog.Text = URL_My_Blog;
-                okButton.Text = ("OK");
+                okButton.Text = "OK";
             }
         }
 

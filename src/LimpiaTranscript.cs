@@ -1490,7 +1490,6 @@ namespace LimpiaTranscript
 
         private void Archivo_Arrastrado(string Ruta_Archivo_Arrastrado)
         {
-            Path.GetExtension(Ruta_Archivo_Arrastrado);
 
             RutaOrigen.Text = Ruta_Archivo_Arrastrado;
 

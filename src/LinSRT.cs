@@ -65,37 +65,29 @@ namespace LimpiaTranscript
         { //indica longitud (en caracteres) del renglon sin etiquetas
             if (Texto_Renglon != string.Empty)
             {
-                string S;
-
                 if (Texto_Renglon.Contains("<i>"))
                 {
-                    S = Texto_Renglon.Replace("<i>", string.Empty);
-                    Texto_Renglon = S;
+                    Texto_Renglon = Texto_Renglon.Replace("<i>", string.Empty);
                 }
                 if (Texto_Renglon.Contains("</i>"))
                 {
-                    S = Texto_Renglon.Replace("</i>", string.Empty);
-                    Texto_Renglon = S;
+                    Texto_Renglon = Texto_Renglon.Replace("</i>", string.Empty);
                 }
                 if (Texto_Renglon.Contains("<b>"))
                 {
-                    S = Texto_Renglon.Replace("<b>", string.Empty);
-                    Texto_Renglon = S;
+                    Texto_Renglon = Texto_Renglon.Replace("<b>", string.Empty);
                 }
                 if (Texto_Renglon.Contains("</b>"))
                 {
-                    S = Texto_Renglon.Replace("</b>", string.Empty);
-                    Texto_Renglon = S;
+                    Texto_Renglon = Texto_Renglon.Replace("</b>", string.Empty);
                 }
                 if (Texto_Renglon.Contains("<u>"))
                 {
-                    S = Texto_Renglon.Replace("<u>", string.Empty);
-                    Texto_Renglon = S;
+                    Texto_Renglon = Texto_Renglon.Replace("<u>", string.Empty);
                 }
                 if (Texto_Renglon.Contains("</u>"))
                 {
-                    S = Texto_Renglon.Replace("</u>", string.Empty);
-                    Texto_Renglon = S;
+                    Texto_Renglon = Texto_Renglon.Replace("</u>", string.Empty);
                 }
 
                 Texto_Renglon = Texto_Renglon.Trim();
@@ -311,44 +303,37 @@ namespace LimpiaTranscript
         {
             if (Texto != string.Empty)
             {
-                string S;
                 if (BorraCursiva == true)
                 {
                     if (Texto.Contains("<i>"))
                     {
-                        S = Texto.Replace("<i>", string.Empty);
-                        Texto = S;
+                        Texto = Texto.Replace("<i>", string.Empty);
                     }
                     if (Texto.Contains("</i>"))
                     {
-                        S = Texto.Replace("</i>", string.Empty);
-                        Texto = S;
+                        Texto = Texto.Replace("</i>", string.Empty);
                     }
                 }
                 if (BorraNegrita == true)
                 {
                     if (Texto.Contains("<b>"))
                     {
-                        S = Texto.Replace("<b>", string.Empty);
-                        Texto = S;
+                        Texto = Texto.Replace("<b>", string.Empty);
                     }
                     if (Texto.Contains("</b>"))
                     {
-                        S = Texto.Replace("</b>", string.Empty);
-                        Texto = S;
+                        Texto = Texto.Replace("</b>", string.Empty);
                     }
                 }
                 if (BorraSubrayado == true)
                 {
                     if (Texto.Contains("<u>"))
                     {
-                        S = Texto.Replace("<u>", string.Empty);
-                        Texto = S;
+                        Texto = Texto.Replace("<u>", string.Empty);
                     }
                     if (Texto.Contains("</u>"))
                     {
-                        S = Texto.Replace("</u>", string.Empty);
-                        Texto = S;
+                        Texto = Texto.Replace("</u>", string.Empty);
                     }
                 }
             }
@@ -489,25 +474,23 @@ namespace LimpiaTranscript
         //-----------------------
         public bool RenglonTieneNOMBRE(string Renglon, out int Pos1er_dospuntos, out bool acaba_en_dos_puntos)
         {
-            string Renglon2;
-            Renglon2 = Renglon;
             bool Tiene = false;
             Pos1er_dospuntos = -1;
             acaba_en_dos_puntos = false;
-            if (Renglon2.Length > 0 && Renglon2.Contains(":"))
+            if (Renglon.Length > 0 && Renglon.Contains(":"))
             { //Localiza el : (en las pruebas que se hicieron solo habia uno el buscado)
-                Renglon2 = EliminaEtiquetasSRT_Cadena(Renglon2, true, true, true).Trim();
-                Pos1er_dospuntos = Renglon2.IndexOf(':');
+                Renglon = EliminaEtiquetasSRT_Cadena(Renglon, true, true, true).Trim();
+                Pos1er_dospuntos = Renglon.IndexOf(':');
                 if (Pos1er_dospuntos >= 1)
                 {
-                    string Pre_dosPtos = Renglon2.Substring(0, Pos1er_dospuntos);
-                    if (Pre_dosPtos.EndsWith(" ")) { Pre_dosPtos = Renglon2.Substring(0, Pos1er_dospuntos - 1); }
+                    string Pre_dosPtos = Renglon.Substring(0, Pos1er_dospuntos);
+                    if (Pre_dosPtos.EndsWith(" ")) { Pre_dosPtos = Renglon.Substring(0, Pos1er_dospuntos - 1); }
                     string NombreSinDialog = string.Empty;
                     if (Pos1er_dospuntos >= 3 && Pre_dosPtos.StartsWith("-") && Pre_dosPtos[1] == ' ')
                     {
                         NombreSinDialog = Pre_dosPtos.Substring(2).Trim();
                     }
-                    string sinetiquetas = EliminaEtiquetasSRT_Cadena(Renglon2, true, true, true).Trim().TrimStart();
+                    string sinetiquetas = EliminaEtiquetasSRT_Cadena(Renglon, true, true, true).Trim().TrimStart();
                     if (sinetiquetas.EndsWith(":"))
                     {
                         acaba_en_dos_puntos = true;
@@ -558,8 +541,7 @@ namespace LimpiaTranscript
                     {
                         if (Entrada.Texto[i].Contains("¡¯"))
                         {
-                            string Cadena2 = Entrada.Texto[i].Replace("¡¯", "'");
-                            Entrada.Texto[i] = Cadena2;
+                            Entrada.Texto[i] = Entrada.Texto[i].Replace("¡¯", "'");
                         }
                         Salida = InsertaTexto_al_Final(Salida, Entrada.Texto[i]);
                     }
@@ -760,7 +742,7 @@ namespace LimpiaTranscript
 
 
                 float Difer_Caracter_a_Byte = longit / GlobalParams.Coeff_Ajuste_Ventana;
-                float Pos_aprox_en_Byte_Srt = (pos_ini_ventana * (12 + (float)Difer_Caracter_a_Byte) / longit); //sacar la PosAproximada de corte en el fichero char y multiplicarl por la long media de renglo y dividir por el renglon
+                float Pos_aprox_en_Byte_Srt = (pos_ini_ventana * (12 + Difer_Caracter_a_Byte) / longit); //sacar la PosAproximada de corte en el fichero char y multiplicarl por la long media de renglo y dividir por el renglon
                 if (Pos_aprox_en_Byte_Srt > longit / 2) { Pos_aprox_en_Byte_Srt = longit / 2; } //evitar desviaciones raras
                 int X = Convert.ToInt16(Math.Ceiling(Pos_aprox_en_Byte_Srt));
                 if (X < GlobalParams.TamMinVentana) { X = GlobalParams.TamMinVentana; }
@@ -1328,7 +1310,7 @@ namespace LimpiaTranscript
                     }
                 }
             }
-            catch (System.Exception e) { string x = e.Message; }
+            catch (System.Exception) { }
             return Salida;
         }//Fin funcion**
         //--------------------

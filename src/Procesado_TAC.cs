@@ -157,19 +157,16 @@ namespace LimpiaTranscript
                                 // Comprobar si hay que reordenar las líneas del fichero final
                                 if (Properties.Settings.Default.Reordena_lineas_por_T_iniciales)
                                 {
-                                    SRT SRT_ReordenaTiempos = miFichero.Reordena__Segun_Tiempos_iniciales(miFichero);
-                                    miFichero = SRT_ReordenaTiempos;
+                                    miFichero = miFichero.Reordena__Segun_Tiempos_iniciales(miFichero);
                                 }
 
                                 // Si se pide asteriscos en líneas vacias
                                 if (Properties.Settings.Default.Add_asteriscos_si_lin_vacia)
                                 {
-                                    SRT SRT_AddAsteriscos = miFichero.Add_Asteriscos_Si_NoTexto(miFichero);
-                                    miFichero = SRT_AddAsteriscos;
+                                    miFichero = miFichero.Add_Asteriscos_Si_NoTexto(miFichero);
                                 }
                                 // Recorta los espacios en blanco al principio y final de cada renglón del SRT
-                                SRT SRT_Recortado = miFichero.RecortaSRT(miFichero);
-                                miFichero = SRT_Recortado;
+                                miFichero = miFichero.RecortaSRT(miFichero);
                             }
                             else
                             {
@@ -206,19 +203,16 @@ namespace LimpiaTranscript
                                 // Comprobar si hay que reordenar las líneas del fichero final
                                 if (Properties.Settings.Default.Reordena_lineas_por_T_iniciales)
                                 {
-                                    SRT SRT_ReordenaTiempos = miFichero.Reordena__Segun_Tiempos_iniciales(miFichero);
-                                    miFichero = SRT_ReordenaTiempos;
+                                    miFichero = miFichero.Reordena__Segun_Tiempos_iniciales(miFichero);
                                 }
 
                                 // Si se pide asteriscos en líneas vacias
                                 if (Properties.Settings.Default.Add_asteriscos_si_lin_vacia)
                                 {
-                                    SRT SRT_AddAsteriscos = miFichero.Add_Asteriscos_Si_NoTexto(miFichero);
-                                    miFichero = SRT_AddAsteriscos;
+                                    miFichero = miFichero.Add_Asteriscos_Si_NoTexto(miFichero);
                                 }
                                 // Recorta los espacios en blanco al principio y final de cada renglón del SRT
-                                SRT SRT_Recortado = miFichero.RecortaSRT(miFichero);
-                                miFichero = SRT_Recortado;
+                                miFichero = miFichero.RecortaSRT(miFichero);
                             }
                             else
                             {
@@ -243,19 +237,16 @@ namespace LimpiaTranscript
                                     // Comprobar si hay que reordenar las líneas del fichero final
                                     if (Properties.Settings.Default.Reordena_lineas_por_T_iniciales)
                                     {
-                                        SRT SRT_ReordenaTiempos = miFichero.Reordena__Segun_Tiempos_iniciales(miFichero);
-                                        miFichero = SRT_ReordenaTiempos;
+                                        miFichero = miFichero.Reordena__Segun_Tiempos_iniciales(miFichero);
                                     }
 
                                     // Si se pide asteriscos en líneas vacias
                                     if (Properties.Settings.Default.Add_asteriscos_si_lin_vacia)
                                     {
-                                        SRT SRT_AddAsteriscos = miFichero.Add_Asteriscos_Si_NoTexto(miFichero);
-                                        miFichero = SRT_AddAsteriscos;
+                                        miFichero = miFichero.Add_Asteriscos_Si_NoTexto(miFichero);
                                     }
                                     // Recorta los espacios en blanco al principio y final de cada renglón del SRT
-                                    SRT SRT_Recortado = miFichero.RecortaSRT(miFichero);
-                                    miFichero = SRT_Recortado;
+                                    miFichero = miFichero.RecortaSRT(miFichero);
                                 }
                                 else
                                 {
@@ -517,10 +508,9 @@ namespace LimpiaTranscript
 			Delim_Anotaciones = new StringCollection();
 			// 1º Parseo del primer elemento. Hay ya MUCHAS líneas que estaban por encima de la línea de separación de grupos e
 			// impedían el correcto reconocimiento colocando "'(" en vez de "'("(". Hay que tener cuidado con esto.
-			string Delimitadores_Anotaciones_VARIABLE  = Delimitadores_Anotaciones_Text;
 
 			// 2º Separamos por GRUPOS separados por ";"
-			String[] Grupo_Delim = Delimitadores_Anotaciones_VARIABLE.Split(new Char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+			String[] Grupo_Delim = Delimitadores_Anotaciones_Text.Split(new Char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
 
 			// 3º Montamos un array BIDIMENSIONAL y lo rellenamos con los datos de los arrays
 			string[][] Grupo_Delim_Spliteados = new string[Grupo_Delim.Length][];
@@ -584,10 +574,9 @@ namespace LimpiaTranscript
 			Delim_Canciones = new StringCollection();
 			// 1º Parseo del primer elemento. Hay ya MUCHAS líneas que estaban por encima de la línea de separación de grupos e
 			// impedían el correcto reconocimiento colocando "'(" en vez de "'("(". Hay que tener cuidado con esto.
-			string Delimitadores_Canciones_VARIABLE = Delimitadores_Canciones_Text;
 
 			// 2º Separamos por GRUPOS separados por " "
-			String[] Grupo_Delim = Delimitadores_Canciones_VARIABLE.Split(new Char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+			String[] Grupo_Delim = Delimitadores_Canciones_Text.Split(new Char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 			for (int i = 0; i < Grupo_Delim.Length; i++)
 			{
 				if (Grupo_Delim[i] == "¶")

@@ -75,9 +75,7 @@ namespace LimpiaTranscript
                 SRT Idioma_SRT = new SRT(RutaFich_IdiomaSRT, Codificacion, out err_SRT);
                 if (err_SRT == string.Empty)
                 {
-                    SRT Idioma_Custom_Cargado = Idioma_SRT.RecortaSRT(Idioma_SRT);
-
-                    Idioma_SRT = Idioma_Custom_Cargado;
+                    Idioma_SRT = Idioma_SRT.RecortaSRT(Idioma_SRT);
                 }
                 else
                 {
@@ -119,8 +117,7 @@ namespace LimpiaTranscript
                 SRT Idioma_SRT = new SRT(Almacen,out err_SRT);
                 if (err_SRT == string.Empty)
                 {
-                    SRT Idioma_Custom_Cargado = Idioma_SRT.RecortaSRT(Idioma_SRT);
-                    Idioma_SRT = Idioma_Custom_Cargado;
+                    Idioma_SRT = Idioma_SRT.RecortaSRT(Idioma_SRT);
                 }
                 else
                 {
@@ -151,23 +148,19 @@ namespace LimpiaTranscript
                         float Tiempo_Linea_Tipo = Idioma_Custom_Cargado.Sub[x].Tini - T_total;
                         if (Tiempo_Linea_Tipo < 60f)
                         {
-                            float T_Linea_Tipo0 = Idioma_Custom_Cargado.Sub[x].Tini - T_total;
-                            Fichero_OK = Lee_Tipo_Custom(0, Idioma_Custom_Cargado.Sub[x], T_Linea_Tipo0);
+                            Fichero_OK = Lee_Tipo_Custom(0, Idioma_Custom_Cargado.Sub[x], Tiempo_Linea_Tipo);
                         }
                         else if (Tiempo_Linea_Tipo < 120f)
                         {
-                            float T_Linea_Tipo1 = Idioma_Custom_Cargado.Sub[x].Tini - T_total - 60;
-                            Fichero_OK = Lee_Tipo_Custom(1, Idioma_Custom_Cargado.Sub[x], T_Linea_Tipo1);
+                            Fichero_OK = Lee_Tipo_Custom(1, Idioma_Custom_Cargado.Sub[x], Tiempo_Linea_Tipo - 60);
                         }
                         else if (Tiempo_Linea_Tipo < 180f)
                         {
-                            float T_Linea_Tipo2 = Idioma_Custom_Cargado.Sub[x].Tini - T_total - 120;
-                            Fichero_OK = Lee_Tipo_Custom(2, Idioma_Custom_Cargado.Sub[x], T_Linea_Tipo2);
+                            Fichero_OK = Lee_Tipo_Custom(2, Idioma_Custom_Cargado.Sub[x], Tiempo_Linea_Tipo - 120);
                         }
                         else if (Tiempo_Linea_Tipo < 240f)
                         {
-                            float T_Linea_Tipo3 = Idioma_Custom_Cargado.Sub[x].Tini - T_total - 180;
-                            Fichero_OK = Lee_Tipo_Custom(3, Idioma_Custom_Cargado.Sub[x], T_Linea_Tipo3);
+                            Fichero_OK = Lee_Tipo_Custom(3, Idioma_Custom_Cargado.Sub[x], Tiempo_Linea_Tipo - 180);
                         }
                         else
                         {

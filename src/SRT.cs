@@ -202,14 +202,12 @@ namespace LimpiaTranscript
             {
                 try
                 {
-                    string VarStr = Str_Tiempos.Replace(".", ":");
-					string VarStr1 =  VarStr.Replace("," , ":");
-                    string VarStr2 = VarStr1;
-                    if (VarStr2.Contains(":"))
+                    string VarStr = Str_Tiempos.Replace(".", ":").Replace(",", ":");
+                    if (VarStr.Contains(":"))
                     {
                         string[] Sep = { ":" };
                         //Método puntual para si el string de Segundos y ms se les separa por el ':';
-                        string[] HorasMin = VarStr2.Split(Sep, 3, StringSplitOptions.RemoveEmptyEntries);
+                        string[] HorasMin = VarStr.Split(Sep, 3, StringSplitOptions.RemoveEmptyEntries);
                         string[] SegAndms = HorasMin[HorasMin.Length - 1].Split(Sep, 2, StringSplitOptions.RemoveEmptyEntries);
                         TiemposString = new string[] { HorasMin[0], HorasMin[1], SegAndms[0], SegAndms[1] };
 
@@ -880,8 +878,7 @@ namespace LimpiaTranscript
                 {
                     if (!LineaSinTexto(Subt.Sub[i]))
                     {
-                        LinSRT Linea = EliminaNombresLin(Subt.Sub[i]);
-                        Subt.Sub[i] = Linea;
+                        Subt.Sub[i] = EliminaNombresLin(Subt.Sub[i]);
                     }
                 }
             }
@@ -897,8 +894,7 @@ namespace LimpiaTranscript
                 {
                     if (!LineaSinTexto(Subt.Sub[i]))
                     {
-                        LinSRT Linea = Elimina2renglonLin(Subt.Sub[i]);
-                        Subt.Sub[i] = Linea;
+                        Subt.Sub[i] = Elimina2renglonLin(Subt.Sub[i]);
                     }
                 }
             }
@@ -914,8 +910,7 @@ namespace LimpiaTranscript
                 {
                     if (!LineaSinTexto(Subt.Sub[i]) && LinSRT.LongText(Subt.Sub[i]) == 2)
                     {
-                        LinSRT Linea = Convierte_en_Dialogo(Subt.Sub[i]);
-                        Subt.Sub[i] = Linea;
+                        Subt.Sub[i] = Convierte_en_Dialogo(Subt.Sub[i]);
                     }
                 }
             }
@@ -934,8 +929,7 @@ namespace LimpiaTranscript
                 {
                     if (!LineaSinTexto(Entrada.Sub[i])) //Se acepta línea sin tiempos.
                     {
-                        LinSRT CopiaLinea = Entrada.Sub[i];
-                        CopiaLinea = EliminaRenglonesNoValidos(Entrada.Sub[i]);
+                        LinSRT CopiaLinea = EliminaRenglonesNoValidos(Entrada.Sub[i]);
                         if (!LineaSinTexto(CopiaLinea))
                         {
                             Salida.Sub[indice_Sub_Salida] = CopiaLinea;
@@ -1265,8 +1259,7 @@ namespace LimpiaTranscript
                 {
                     if (!LineaSinTexto(Subt.Sub[i]))
                     {
-                        LinSRT Linea = Add_PuntosLin(Subt.Sub[i]);
-                        Subt.Sub[i] = Linea;
+                        Subt.Sub[i] = Add_PuntosLin(Subt.Sub[i]);
                     }
                 }
             }
