@@ -77,8 +77,8 @@ namespace LimpiaTranscript
 
 
 				/* COMPROBACIONES Y CONTROLES DE CALIDAD ------------------------------------------------------------ */
-				// Control de modo de Procesado Normal o Modo Procesado_List().BATCH
-				// Si los 2 Arrays de entrada y salida tienen el mismo número de líneas y mayores a 0 quiere decir que es Procesado_List().BATCH
+				// Control de modo de Procesado Normal o Modo BATCH
+				// Si los 2 Arrays de entrada y salida tienen el mismo número de líneas y mayores a 0 quiere decir que es BATCH
 				if (Archivos_Entrada_BATCH.Count == 0 && Archivos_Salida_BATCH.Count == 0)
 				{
 					Archivos_Entrada_BATCH.Add(this.Path_Archivo_Origen);
@@ -103,9 +103,9 @@ namespace LimpiaTranscript
                 /**** M U Y   I M P O R T A N T E   ****/
                 /* La función PreparaRutaSalidaFinal espera recibir la ruta de entrada completa del archivo.
 				 * El GetFileName interno La vuelve a generar a partir del nombre del archivo introducido (Nombre_archivo.SRT)
-				 * Lo normal es recibir el fichero pero en Entrada_BATCH_TO_PROCESS FilesList no guardo la ruta en ninguna 
+				 * Lo normal es recibir el fichero pero en Archivos_Salida_BATCH no guardo la ruta en ninguna 
 				 * variable y NO HAGO FALTA TAMPOCO, ya que las rutas absolutes si se pasa la completa si que no pasa nada
-				 * En Sa_La_Final... tb se comprueba y se deja la ruta completa tal cual si es absoluta.
+				 * En PreparaRutaSalidaFinal tb se comprueba y se deja la ruta completa tal cual si es absoluta.
 				 * */
                 int r = 0;
                 int p = 0;
@@ -486,7 +486,7 @@ namespace LimpiaTranscript
 		/* ------------------------------------------------------------------------------------------------------------ */
 		private void Borrar_Collecciones_Archivos_Entrada_y_Salida()
 		{
-			// Aquí borramos (dejamos vacíos) los Archivos de Entrada a Procesado_List().BATCH
+			// Aquí borramos (dejamos vacíos) los Archivos de Entrada al Procesado BATCH
 			Archivos_Entrada_BATCH = new StringCollection();
 			Archivos_Salida_BATCH = new StringCollection();
 			MainWindow.Archivos_Entrada_BATCH = new StringCollection();

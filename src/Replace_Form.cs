@@ -60,7 +60,7 @@ namespace LimpiaTranscript
         StringCollection Nombres_Almacenados_Temp_Fichero;
         ToolTip toolTip1;
         #endregion
-        #region Código QForm: El constructor, Dispose, InitializeComponent
+        #region Código del Form: El constructor, Dispose, InitializeComponent
         /// <summary>
         /// Clean up any resources being used.
         /// </summary>
