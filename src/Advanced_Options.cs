@@ -279,6 +279,7 @@ namespace LimpiaTranscript
             if ((Str1 == null) || Str1 == string.Empty)
             {
                 str_Formateada = new string[0];
+                Correct_data = true;
             }
             else if ((Str1.Contains(";")) || (Str1.Contains(",")) || (Str1.Contains(Environment.NewLine)))
             {
@@ -298,7 +299,7 @@ namespace LimpiaTranscript
                 Correct_data = true;
                 foreach (string m in str_Formateada)
                 {
-                    Nombres_Formateados.Add(m.Trim().TrimStart(new char[0]));
+                    if (m.Trim() != string.Empty) Nombres_Formateados.Add(m.Trim().TrimStart(new char[0]));
                 }
             }
             return Correct_data;
@@ -355,6 +356,7 @@ namespace LimpiaTranscript
             LinearGradientBrush brush = new LinearGradientBrush(new Point(0, 0), new Point(this.Width, 0), cLeft, cRight);
             Rectangle rect = new Rectangle(0, 0, this.Width, this.Height);
             e.Graphics.FillRectangle(brush, rect);
+            brush.Dispose();
         }
 
         private void checkBox_is_Active_List_Abreviations_CheckedChanged(object sender, EventArgs e)
@@ -391,6 +393,7 @@ namespace LimpiaTranscript
             if ((Str1 == null) || Str1 == string.Empty)
             {
                 str_Formateada = new string[0];
+                Correct_data = true;
             }
             else if ((Str1.Contains(";")) || (Str1.Contains(",")) || (Str1.Contains(Environment.NewLine)))
             {
@@ -413,7 +416,7 @@ namespace LimpiaTranscript
                     // Prepare the abreviations in this format:
                     // (period at the end, but scape before saving on Regex expresion:)
                     // ej. "est." -> This runs "este" or "esta"
-                    Nombres_Formateados.Add(m.Replace(".", string.Empty).Trim().TrimStart(new char[0]));
+                    if (m.Replace(".", string.Empty).Trim() != string.Empty) Nombres_Formateados.Add(m.Replace(".", string.Empty).Trim().TrimStart(new char[0]));
                 }
             }
             return Correct_data;

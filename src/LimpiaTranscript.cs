@@ -1406,6 +1406,7 @@ namespace LimpiaTranscript
             Form Owner = new Form() { TopMost = true };
 
             MessageBox.Show(Owner, Texto_Mensaje, "TAC:", Botones, Icono);
+            Owner.Dispose();
         }
 
         private void BuscaOrigen_Click(object sender, EventArgs e)
@@ -1766,7 +1767,7 @@ namespace LimpiaTranscript
         {
             Origen.Text = C[1];
             Destino.Text = C[2];
-            RutaOrigen.Text = C[3];
+            if (!File.Exists(RutaOrigen.Text)) { RutaOrigen.Text = C[3]; }
             BuscaOrigen.Text = C[4];
             BuscaDestino.Text = C[4];
             EraseAnnotations.Text = C[5];
@@ -2083,6 +2084,7 @@ namespace LimpiaTranscript
         // Este metodo se encarga de construir nuestro listado de archivos recientes en el menu.
         private void RellenaListaRecientesMenu(StringCollection Recent)
         {
+            recientesToolStripMenuItem.DropDownItems.Clear();
             if (Recent != null && Recent.Count > 0)
             {
                 for (int i = 0; (i < Recent.Count && i < 5); i++)
@@ -2621,6 +2623,7 @@ namespace LimpiaTranscript
             Rectangle r; //muy importante el gradiente
             System.Drawing.Drawing2D.LinearGradientBrush br = Get_Rect_and_create_Brush(sender, out r);//SAVA el RECT que utilizaremos luego para pintar
             e.Graphics.FillRectangle(br, r);//Muy importante el gradiente
+            br.Dispose();
         }
 
         private void toolStripContainer_MainWindow_BottomToolStripPanel_Paint(object sender, PaintEventArgs e)
@@ -2628,6 +2631,7 @@ namespace LimpiaTranscript
             Rectangle r; //muy importante el gradiente
             System.Drawing.Drawing2D.LinearGradientBrush br = Get_Rect_and_create_Brush(sender, out r);//SAVA el RECT que utilizaremos luego para pintar
             e.Graphics.FillRectangle(br, r);//Muy importante el gradiente
+            br.Dispose();
         }
 
         private void Barra_Estados_Paint(object sender, PaintEventArgs e)
@@ -2635,6 +2639,7 @@ namespace LimpiaTranscript
             Rectangle r; //muy importante el gradiente
             System.Drawing.Drawing2D.LinearGradientBrush br = Get_Rect_and_create_Brush(sender, out r);//SAVA el RECT que utilizaremos luego para pintar
             e.Graphics.FillRectangle(br, r);//Muy importante el gradiente
+            br.Dispose();
         }
 
         private void toolStripContainer_MainWindow_ContentPanel_Paint(object sender, PaintEventArgs e)
@@ -2642,6 +2647,7 @@ namespace LimpiaTranscript
             Rectangle r; //muy importante el gradiente
             System.Drawing.Drawing2D.LinearGradientBrush br = Get_Rect_and_create_Brush(sender, out r);//SAVA el RECT que utilizaremos luego para pintar
             e.Graphics.FillRectangle(br, r);//Muy importante el gradiente
+            br.Dispose();
         }
 
         private void splitContainer_InsideMain_Lower_Panel1_Paint(object sender, PaintEventArgs e)
@@ -2649,6 +2655,7 @@ namespace LimpiaTranscript
             Rectangle r; //muy importante el gradiente
             System.Drawing.Drawing2D.LinearGradientBrush br = Get_Rect_and_create_Brush(sender, out r);//SAVA el RECT que utilizaremos luego para pintar
             e.Graphics.FillRectangle(br, r);//Muy importante el gradiente
+            br.Dispose();
         }
 
         private void tabPage_Options1_Paint(object sender, PaintEventArgs e)
@@ -2656,6 +2663,7 @@ namespace LimpiaTranscript
             Rectangle r; //muy importante el gradiente
             System.Drawing.Drawing2D.LinearGradientBrush br = Get_Rect_and_create_Brush(sender, out r);//SAVA el RECT que utilizaremos luego para pintar
             e.Graphics.FillRectangle(br, r);//Muy importante el gradiente
+            br.Dispose();
         }
 
         private void tabPage_Options2_Paint(object sender, PaintEventArgs e)
@@ -2663,6 +2671,7 @@ namespace LimpiaTranscript
             Rectangle r; //muy importante el gradiente
             System.Drawing.Drawing2D.LinearGradientBrush br = Get_Rect_and_create_Brush(sender, out r);//SAVA el RECT que utilizaremos luego para pintar
             e.Graphics.FillRectangle(br, r);//Muy importante el gradiente
+            br.Dispose();
         }
 
         private void Cambios_para_MONO()

@@ -599,9 +599,9 @@ namespace LimpiaTranscript
                         //Las posiciones son el mas pequeño - la posicion valida, esa desde le miras lo extraes
                         if (DilimitAux.IndexOf(Etis[0]) != -1)
                         { Posiciones[0] = DilimitAux.LastIndexOf(Etis[0]); }
-                        else if (DilimitAux.IndexOf(Etis[1]) != -1)
+                        if (DilimitAux.IndexOf(Etis[1]) != -1)
                         { Posiciones[1] = DilimitAux.LastIndexOf(Etis[1]); }
-                        else if (DilimitAux.IndexOf(Etis[2]) != -1)
+                        if (DilimitAux.IndexOf(Etis[2]) != -1)
                         { Posiciones[2] = DilimitAux.LastIndexOf(Etis[2]); }
                         Pos_PuntoDorado = Math.Min(Posiciones[0], Posiciones[1]);
                         Pos_PuntoDorado = Math.Min(Pos_PuntoDorado, Posiciones[2]);
@@ -764,7 +764,7 @@ namespace LimpiaTranscript
                         {
                             string Subtexto = Texto_Total_linea.Substring(pos_ini, pos_fin - pos_ini);
                             int CasosEspecialesPos;
-                            if (Pto != " " || Pto != "-") { CasosEspecialesPos = Subtexto.IndexOf(Pto); }
+                            if (Pto != " " && Pto != "-") { CasosEspecialesPos = Subtexto.IndexOf(Pto); }
                             else { CasosEspecialesPos = Subtexto.LastIndexOf(Pto); }
 
                             //Apañar aquí los casos de .., ...,,. etc etc..
@@ -1043,14 +1043,14 @@ namespace LimpiaTranscript
                 int i = Pos_Final - 1;
                 char char_before_dot = Texto_Completo[i];
 
-                while (i > 0 && EsSoloLetra_o_digito(char_before_dot))
+                while (i >= 0 && EsSoloLetra_o_digito(char_before_dot))
                 {
                     strBuilder.Append(char_before_dot);
                     i--;
                     if (i >= 0) { char_before_dot = Texto_Completo[i]; }
                 }
 
-                if (i > 0 && Texto_Completo[i] != '.')
+                if (i < 0 || Texto_Completo[i] != '.')
                 {
                     word_before_dot = Reverse_string(strBuilder.ToString());
                 }

@@ -89,7 +89,10 @@ namespace LimpiaTranscript
 					this.Es_Procesado_BATCH = true;
 				}
 				else
+				{
+					this.Es_Procesado_BATCH = true;
 					Incidencias += M[12];
+				}
 				/* FIN COMPROBACIONES Y CONTROLES DE CALIDAD -------- */
 
 

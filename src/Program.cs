@@ -127,7 +127,7 @@ namespace LimpiaTranscript
                 //Important: Nun caso extremo no es forzoso que tenga la cantidad de líneas adecuadas. 
                 //Importa mas que cada tipo Idioma_Custon de cada Ventana se carge adecuadamente...
 
-                Fichero_OK = CargarIdioma_SRT(Idioma_SRT);
+                Fichero_OK = Fichero_OK && CargarIdioma_SRT(Idioma_SRT);
             }
             return Fichero_OK;
         }

@@ -643,7 +643,12 @@ namespace LimpiaTranscript
         {
             Pestaña_abierta_inicial = Pestaña_abierta;
             GP = Parametros_Globales;
-            Nombres_Almacenados_Temp = GP.Nombres_Almacenados;
+            // Una copia: los cambios solo llegan a GP al pulsar Aceptar
+            if (GP.Nombres_Almacenados != null)
+            {
+                Nombres_Almacenados_Temp = new StringCollection();
+                foreach (string N in GP.Nombres_Almacenados) Nombres_Almacenados_Temp.Add(N);
+            }
             InitializeComponent();
         }
 
@@ -770,7 +775,7 @@ namespace LimpiaTranscript
         private void Ruta_Fichero_Nombres_DragEnter(object sender, DragEventArgs e)
         {
             string FileNamewithPath = IsSingleFile(e);
-            string EXTfile = Path.GetExtension(FileNamewithPath);
+            string EXTfile = Path.GetExtension(FileNamewithPath)?.ToLowerInvariant();
 
             if ((FileNamewithPath != null) && (EXTfile == ".txt"))
             {
@@ -786,7 +791,7 @@ namespace LimpiaTranscript
         {
             string FileNamewithPath = IsSingleFile(e);
 
-            string EXTfile = Path.GetExtension(FileNamewithPath);
+            string EXTfile = Path.GetExtension(FileNamewithPath)?.ToLowerInvariant();
 
             if ((FileNamewithPath != null) && (EXTfile == ".txt"))
             {
@@ -990,14 +995,14 @@ namespace LimpiaTranscript
             bool Sigue = false;
             string Str_F = Str_Nombres_Sin_Formatear;
             Nombres_Formateados = new StringCollection();
-            string[] Divisores = { ";", ",", " " };
+            string[] Divisores = { ";", ",", " ", "\r", "\n" };
             string[] Nombres_VectorStr = new string[1];
 
             Str_F = Str_F.Trim();
             Str_F = Str_F.TrimStart(null);
             if (Str_F != null && Str_F != string.Empty)
             {
-                if (Str_F.Contains(";") || Str_F.Contains(",") || Str_F.Contains(" "))
+                if (Str_F.Contains(";") || Str_F.Contains(",") || Str_F.Contains(" ") || Str_F.Contains("\n"))
                 {
                     Nombres_VectorStr = Str_F.Split(Divisores, StringSplitOptions.RemoveEmptyEntries);
                 }
@@ -1016,7 +1021,7 @@ namespace LimpiaTranscript
                 Sigue = true;
                 foreach (string Nombre in Nombres_VectorStr)
                 {
-                    Nombres_Formateados.Add(Pone1_en_Mayusculas(Nombre));
+                    if (Nombre != null) Nombres_Formateados.Add(Pone1_en_Mayusculas(Nombre));
                 }
             }
             return Sigue;

@@ -17,9 +17,9 @@ namespace LimpiaTranscript
 
         public SRT(int Longitud)        //Constructor
         {
+            Sub = new LinSRT[Longitud]; //Asignacion del tamaño del subtitulo
             for (int cont = 0; cont < Longitud; cont++)
             {
-                Sub = new LinSRT[Longitud]; //Asignacion del tamaño del subtitulo
                 Sub[cont] = new LinSRT();
             }
         }
@@ -1606,8 +1606,8 @@ namespace LimpiaTranscript
                                     {
                                         string PalCambio = Subt.Sub[i].Texto[j].Substring(Pos, Name.Length);
                                         if (!(Pos == 0 && Properties.Settings.Default.Erase_NAMES && PG.Reemplaza_Antes_o_Despues &&
-                                            Properties.Settings.Default.Borrar_si_Mayusculas && Pos + Name.Length + 1 < Subt.Sub[i].Texto[j].Length &&
-                                            Subt.Sub[i].Texto[j][Pos + Name.Length + 1] == ':' &&
+                                            Properties.Settings.Default.Borrar_si_Mayusculas && Pos + Name.Length < Subt.Sub[i].Texto[j].Length &&
+                                            Subt.Sub[i].Texto[j][Pos + Name.Length] == ':' &&
                                             String.Compare(PalCambio, PalCambio.ToUpper()) == 0))
                                         {
                                             bool AntBuenCaracter = false;

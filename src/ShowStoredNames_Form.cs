@@ -90,7 +90,7 @@ namespace LimpiaTranscript
         private void Aceptar_Click(object sender, EventArgs e)
         {
             if (WasModified)
-                ConvierteString_a_Coleccion(this.textBox_StoredNames.Text);
+                Show_Nombres_Almacenados = ConvierteString_a_Coleccion(this.textBox_StoredNames.Text);
 
             this.DialogResult = DialogResult.OK;
 
@@ -156,8 +156,8 @@ namespace LimpiaTranscript
 
             Nombres_Formateados = new StringCollection();
 
-            //Separator will be ' ' ', ' ' and ';' and we remove empty entries so we have final result clean of empty array items
-            string[] separador = { ";", ",", " " }; // ' ' , ';', ','
+            //Separator will be ' ', ',', ';' and line breaks, and we remove empty entries so we have final result clean of empty array items
+            string[] separador = { ";", ",", " ", "\r", "\n" }; // ' ' , ';', ',', line breaks
 
             Secuencia_Nombres_sin_Formatear = Secuencia_Nombres_sin_Formatear.Trim();
             Secuencia_Nombres_sin_Formatear = Secuencia_Nombres_sin_Formatear.TrimStart(); // Quitamos los espacios iniciales de la linea de texto entrante.
@@ -165,7 +165,7 @@ namespace LimpiaTranscript
             //Formateamos los Nombres separados con alguno de los caracteres del separador.
             if (Secuencia_Nombres_sin_Formatear != null && Secuencia_Nombres_sin_Formatear != String.Empty)
             {
-                if (Secuencia_Nombres_sin_Formatear.Contains(";") || Secuencia_Nombres_sin_Formatear.Contains(",") || Secuencia_Nombres_sin_Formatear.Contains(" ")) //Si tiene alguno de los separadores o tiene uno o mas de un nombre
+                if (Secuencia_Nombres_sin_Formatear.Contains(";") || Secuencia_Nombres_sin_Formatear.Contains(",") || Secuencia_Nombres_sin_Formatear.Contains(" ") || Secuencia_Nombres_sin_Formatear.Contains("\n")) //Si tiene alguno de los separadores o tiene uno o mas de un nombre
                 {
                     // Dividimos las Palabras de la Secuencia de Nombres y la guardamos en un array de Nombres
                     Nombres_a_Formatear = Secuencia_Nombres_sin_Formatear.Split(separador, StringSplitOptions.RemoveEmptyEntries);
@@ -182,7 +182,7 @@ namespace LimpiaTranscript
 
                 foreach (string Nombre_Actual in Nombres_a_Formatear)
                 {
-                    Nombres_Formateados.Add(Pone1_en_Mayusculas(Nombre_Actual));
+                    if (Nombre_Actual != null) Nombres_Formateados.Add(Pone1_en_Mayusculas(Nombre_Actual));
                 }
             }
 

@@ -212,11 +212,11 @@ namespace LimpiaTranscript.Tests
         [Fact]
         public void Los_puntos_suspensivos_se_anaden_a_frases_sin_terminar()
         {
-            SRT Sub = Subtitulos(new[] { "I was going to" }, new[] { "Done." }, new[] { "<i>wait for</i>" }, new[] { "stop--" }, new[] { "- Hi", "- Bye" });
+            SRT Sub = Subtitulos(new[] { "I was going to" }, new[] { "Done." }, new[] { "<i>wait for</i>" }, new[] { "stop--" }, new[] { "- Hi", "- Bye" }, new[] { "<i><b>wait for</b></i>" });
 
             Sub = Sub.Add_Puntos_Susp(Sub);
 
-            Assert.Equal(new[] { new[] { "I was going to..." }, new[] { "Done." }, new[] { "<i>wait for...</i>" }, new[] { "stop..." }, new[] { "- Hi", "- Bye" } }, Textos(Sub));
+            Assert.Equal(new[] { new[] { "I was going to..." }, new[] { "Done." }, new[] { "<i>wait for...</i>" }, new[] { "stop..." }, new[] { "- Hi", "- Bye" }, new[] { "<i><b>wait for...</b></i>" } }, Textos(Sub));
         }
 
         [Fact]
@@ -282,6 +282,8 @@ namespace LimpiaTranscript.Tests
             Sub = Sub.ReFormateado_del_Texto(Sub, 44, Parametros());
 
             Assert.Equal(new[] { new[] { "Hello world" }, new[] { "This is a very long line of", "subtitle text, split at the comma" }, new[] { "- Hi", "- Bye" } }, Textos(Sub));
+            Sub = Subtitulos(new[] { "Mr. Smith went home" });
+            Assert.Equal(new[] { new[] { "Mr. Smith", "went home" } }, Textos(Sub.ReFormateado_del_Texto(Sub, 20, Parametros())));
         }
 
         // ---------------------------------------------------------------- delimiters, paths and charsets
@@ -423,7 +425,8 @@ namespace LimpiaTranscript.Tests
 
             Assert.True(Advanced_Options.Import_from_textbox_Abreviaciones(" Mr., Dr.;etc", out Lista));
             Assert.Equal(new[] { "Mr", "Dr", "etc" }, Lista.Cast<string>());
-            Assert.False(Advanced_Options.Import_from_textbox_Abreviaciones("  ", out Lista));
+            Assert.True(Advanced_Options.Import_from_textbox_Abreviaciones("  ", out Lista));
+            Assert.Empty(Lista);
 
             object[] Argumentos = { "music\nbig applause, beep", null };
             Assert.True((bool)typeof(Advanced_Options).GetMethod("Import_from_textbox_Exceptions", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, Argumentos));

@@ -116,6 +116,10 @@ namespace LimpiaTranscript.Tests
             RutaOrigen.Text = string.Empty;
             Reciente.PerformClick();
             Assert.Equal(Entrada, RutaOrigen.Text);
+
+            for (int i = 1; i <= 6; i++) Llama(Ventana, "Add_Archivos_Recientes", Fichero(i + ".srt", SRT_Ejemplo));
+            ToolStripItemCollection Recientes = Campo<ToolStripMenuItem>(Ventana, "recientesToolStripMenuItem").DropDownItems;
+            Assert.Equal(new[] { "6.srt", "5.srt", "4.srt", "3.srt", "2.srt" }, Recientes.Cast<ToolStripItem>().Select(x => x.Text));
         }
 
         [Fact]
@@ -146,6 +150,13 @@ namespace LimpiaTranscript.Tests
             Assert.Equal(SRT_Limpio, Renglones(Path.Combine(Carpeta, "uno.TAC.srt")));
             Assert.Equal(SRT_Limpio, Renglones(Path.Combine(Carpeta, "dos.TAC.srt")));
             Assert.Equal("\n1\nuno.srt\n" + Ventana.M[2] + "\n2\ndos.srt\n" + Ventana.M[2], Vistos[0]);
+
+            Ventana.Archivos_Entrada_BATCH.Clear();
+            Ventana.Archivos_Salida_BATCH.Clear();
+            Ventana.Archivos_Entrada_BATCH.AddRange(new[] { Uno, Dos });
+            Ventana.Archivos_Salida_BATCH.Add("uno.TAC.srt");
+            Vistos = Procesa(Ventana, string.Empty, string.Empty);
+            Assert.Equal(new[] { "\n1\nuno.srt\n" + Ventana.M[12] + Ventana.M[2] }, Vistos);
         }
 
         [Fact]
@@ -179,6 +190,11 @@ namespace LimpiaTranscript.Tests
             Pulsa(Ventana, "Idioma_EN_Click");
             Assert.Equal("File", Campo<ToolStripDropDownButton>(Ventana, "Menu_Archivo").Text);
             Assert.Equal("Clean it!", Campo<Button>(Ventana, "Procesado").Text);
+
+            string Entrada = Fichero("in.srt", SRT_Ejemplo);
+            Campo<TextBox>(Ventana, "RutaOrigen").Text = Entrada;
+            Pulsa(Ventana, "Idioma_SP_Click");
+            Assert.Equal(Entrada, Campo<TextBox>(Ventana, "RutaOrigen").Text);
         }
 
         [Fact]
@@ -192,6 +208,10 @@ namespace LimpiaTranscript.Tests
             Assert.True(new Idioma_Custom().CargarIdioma_desde_SRT(Ruta, Encoding.UTF8, out Almacen));
             Properties.Settings.Default.Idioma_Custom_Almacen = Almacen;
             Properties.Settings.Default.Idioma_actual = "Custom";
+            StringCollection Roto = new StringCollection();
+            foreach (string Linea in Almacen) Roto.Add(Linea);
+            Roto.AddRange(Enumerable.Repeat("x", 22).ToArray());
+            Assert.False(new Idioma_Custom().CargarIdioma_desde_Almacen(Roto));
             Assert.False(new Idioma_Custom().CargarIdioma_desde_SRT(Fichero("notes.srt", "Some notes\nwith no\nsubtitles\n"), Encoding.UTF8, out Almacen));
             Assert.Null(Almacen);
 
@@ -243,6 +263,31 @@ namespace LimpiaTranscript.Tests
             Assert.Equal(2, Campo<NumericUpDown>(Ventana, "NumeroDivLin").Value);
             Assert.Equal("ANSI", Campo<ComboBox>(Ventana, "Selected_Encoding_OUTPUT").Text);
             Assert.Equal(new[] { "beep", "bleep" }, Properties.Settings.Default.Exception_List.Cast<string>());
+
+            string[] Excepciones = { "loud applause", "door slamming", "phone ringing", "music", "beep" };
+            string[] Abreviaturas = { "Mrs", "Prof", "Corp", "Capt", "Sgt", "Gen", "Lieut", "Messrs", "approx", "Inc", "etc" };
+            Properties.Settings.Default.Exception_List = new StringCollection();
+            Properties.Settings.Default.Exception_List.AddRange(Excepciones);
+            Properties.Settings.Default.Lista_Abreviaciones = new StringCollection();
+            Properties.Settings.Default.Lista_Abreviaciones.AddRange(Abreviaturas);
+            foreach (string Pestaña in new[] { "tabPage_Exceptions", "tabPage_Abbreviations" })
+            {
+                Ventana = new Advanced_Options(PG);
+                Ventana.Show();
+                Campo<TabControl>(Ventana, "tabControl_Advanced_Options").SelectedTab = Campo<TabPage>(Ventana, Pestaña);
+                Pulsa(Ventana, "Aceptar_Click");
+            }
+            Assert.Equal(Excepciones, Properties.Settings.Default.Exception_List.Cast<string>());
+            Assert.Equal(Abreviaturas, Properties.Settings.Default.Lista_Abreviaciones.Cast<string>());
+
+            Ventana = new Advanced_Options(PG);
+            Ventana.Show();
+            Campo<TextBox>(Ventana, "textBox_List_of_Exceptions").Text = string.Empty;
+            Campo<TextBox>(Ventana, "textBox_List_of_Abbreviations").Text = string.Empty;
+            Pulsa(Ventana, "button_Exceptions_Apply_Click");
+            Pulsa(Ventana, "button_Abbreviations_Apply_Click");
+            Assert.Empty(Properties.Settings.Default.Exception_List);
+            Assert.Empty(Properties.Settings.Default.Lista_Abreviaciones);
         }
 
         [Fact]
@@ -251,18 +296,36 @@ namespace LimpiaTranscript.Tests
             GlobalParamTAC PG = Parametros();
             Replace_Form Ventana = new Replace_Form(PG, 2);
             Ventana.Show();
-            Campo<TextBox>(Ventana, "Capitalizar_Textbox").Text = "john, MARY";
+            Campo<TextBox>(Ventana, "Capitalizar_Textbox").Text = "john, MARY\r\npeter";
             Pulsa(Ventana, "Add_Nombres_Textbox1_Click");
             Campo<CheckBox>(Ventana, "check_Capitalizacion").Checked = true;
             Campo<TextBox>(Ventana, "Replace_S_Origen").Text = "colour";
             Campo<TextBox>(Ventana, "Replace_S_Destino").Text = "color";
             Pulsa(Ventana, "Aceptar_Click");
 
-            Assert.Equal(new[] { "John", "Mary" }, PG.Nombres_Almacenados.Cast<string>());
+            Assert.Equal(new[] { "John", "Mary", "Peter" }, PG.Nombres_Almacenados.Cast<string>());
             SRT Sub = new SRT(1);
             Sub = Sub.InsertaLin_al_Final(Sub, new LinSRT("john said colour to mary and johnny") { Tini = 1, Tfin = 2 });
             Sub = Sub.Reemplazar(Sub, PG);
             Assert.Equal("John said color to Mary and johnny", Sub.Sub[1].Texto[0]);
+
+            Properties.Settings.Default.Borrar_si_Mayusculas = true;
+            Sub = new SRT(1);
+            Sub = Sub.InsertaLin_al_Final(Sub, new LinSRT("JOHN: Hi mary") { Tini = 1, Tfin = 2 });
+            Sub = Sub.Reemplazar(Sub, PG);
+            Assert.Equal("JOHN: Hi Mary", Sub.Sub[1].Texto[0]);
+
+            Ventana = new Replace_Form(PG, 2);
+            Ventana.Show();
+            Campo<TextBox>(Ventana, "Capitalizar_Textbox").Text = "  ";
+            Assert.Equal(new[] { "No names were found." }, Mensajes(() => Pulsa(Ventana, "Add_Nombres_Textbox1_Click")));
+            Campo<TextBox>(Ventana, "Capitalizar_Textbox").Text = "anna";
+            Pulsa(Ventana, "Add_Nombres_Textbox1_Click");
+            string Lista = Fichero("NAMES.TXT", "bob\n");
+            Llama(Ventana, "Ruta_Fichero_Nombres_DragDrop", null, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { Lista }), 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link));
+            Assert.Equal(Lista, Campo<TextBox>(Ventana, "Ruta_Fichero_Nombres").Text);
+            Ventana.Close();
+            Assert.Equal(new[] { "John", "Mary", "Peter" }, PG.Nombres_Almacenados.Cast<string>());
         }
 
         [Fact]
@@ -279,6 +342,18 @@ namespace LimpiaTranscript.Tests
             Pulsa(Ventana, "Aceptar_Click");
 
             Assert.True(Ventana.WasModified);
+            Assert.Empty(Ventana.Show_Nombres_Almacenados);
+
+            Ventana = new ShowStoredNames_Form(Nombres, Parametros());
+            Ventana.Show();
+            Campo<TextBox>(Ventana, "textBox_StoredNames").Text = "anna\r\nbob";
+            Pulsa(Ventana, "Aceptar_Click");
+            Assert.Equal(new[] { "Anna", "Bob" }, Ventana.Show_Nombres_Almacenados.Cast<string>());
+
+            Ventana = new ShowStoredNames_Form(Nombres, Parametros());
+            Ventana.Show();
+            Campo<TextBox>(Ventana, "textBox_StoredNames").Text = string.Empty;
+            Pulsa(Ventana, "Aceptar_Click");
             Assert.Empty(Ventana.Show_Nombres_Almacenados);
         }
 
