@@ -78,7 +78,7 @@ namespace LimpiaTranscript
 
 				/* COMPROBACIONES Y CONTROLES DE CALIDAD ------------------------------------------------------------ */
 				// Control de modo de Procesado Normal o Modo BATCH
-				// Si los 2 Arrays de entrada y salida tienen el mismo número de líneas y mayores a 0 quiere decir que es BATCH
+				// Si los 2 Arrays de entrada y salida tienen líneas quiere decir que es BATCH (si no tienen el mismo número, el resumen lo avisa)
 				if (Archivos_Entrada_BATCH.Count == 0 && Archivos_Salida_BATCH.Count == 0)
 				{
 					Archivos_Entrada_BATCH.Add(this.Path_Archivo_Origen);
