@@ -95,8 +95,8 @@ namespace LimpiaTranscript
             GP.NumCharMin_PosMinVentana = Convert.ToInt16(NUM_CharMinVent.Value);
             GP.Coeff_Ajuste_Ventana = Convert.ToSingle(NUM_Coeff_Vent.Value);
             Get_Encoding();
-            button_Exceptions_Apply.PerformClick();
-            button_Abbreviations_Apply.PerformClick();
+            button_Exceptions_Apply_Click(this, EventArgs.Empty);
+            button_Abbreviations_Apply_Click(this, EventArgs.Empty);
         }
         
         private void Actualiza_Texto_Controles()

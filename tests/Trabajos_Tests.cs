@@ -248,7 +248,6 @@ namespace LimpiaTranscript.Tests
             Campo<RadioButton>(Ventana, "ExtenderLong_Forzar_Checkbox").Checked = true;
             Campo<ComboBox>(Ventana, "Selected_Encoding_OUTPUT").Text = "UTF-8";
             Campo<TextBox>(Ventana, "textBox_List_of_Exceptions").Text = "music; applause";
-            Pulsa(Ventana, "button_Exceptions_Apply_Click");
 
             Pulsa(Ventana, "Aceptar_Click");
 
@@ -270,13 +269,9 @@ namespace LimpiaTranscript.Tests
             Properties.Settings.Default.Exception_List.AddRange(Excepciones);
             Properties.Settings.Default.Lista_Abreviaciones = new StringCollection();
             Properties.Settings.Default.Lista_Abreviaciones.AddRange(Abreviaturas);
-            foreach (string Pestaña in new[] { "tabPage_Exceptions", "tabPage_Abbreviations" })
-            {
-                Ventana = new Advanced_Options(PG);
-                Ventana.Show();
-                Campo<TabControl>(Ventana, "tabControl_Advanced_Options").SelectedTab = Campo<TabPage>(Ventana, Pestaña);
-                Pulsa(Ventana, "Aceptar_Click");
-            }
+            Ventana = new Advanced_Options(PG);
+            Ventana.Show();
+            Pulsa(Ventana, "Aceptar_Click");
             Assert.Equal(Excepciones, Properties.Settings.Default.Exception_List.Cast<string>());
             Assert.Equal(Abreviaturas, Properties.Settings.Default.Lista_Abreviaciones.Cast<string>());
 
@@ -284,8 +279,7 @@ namespace LimpiaTranscript.Tests
             Ventana.Show();
             Campo<TextBox>(Ventana, "textBox_List_of_Exceptions").Text = string.Empty;
             Campo<TextBox>(Ventana, "textBox_List_of_Abbreviations").Text = string.Empty;
-            Pulsa(Ventana, "button_Exceptions_Apply_Click");
-            Pulsa(Ventana, "button_Abbreviations_Apply_Click");
+            Pulsa(Ventana, "Aceptar_Click");
             Assert.Empty(Properties.Settings.Default.Exception_List);
             Assert.Empty(Properties.Settings.Default.Lista_Abreviaciones);
         }
